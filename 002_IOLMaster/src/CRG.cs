@@ -35,6 +35,22 @@ namespace IOLMaster
         {
             this.view.Log("CRG setup report");
             base.SetupReport(doc);
+
+            XmlNode xmlNodeLEDs = doc.CreateElement("ledPresets");
+            xmlNodeGripper.AppendChild(xmlNodeLEDs);
+            uint i = 0;
+            foreach (var l in this.LEDPreset)
+            {
+                var led = doc.CreateElement("led");
+                __AppendAttribute(doc, led, "index", (i++).ToString());
+                // Enum values are written as numbers, so a byte outside the enum still appears as
+                // its number.
+                __AppendAttribute(doc, led, "animation", ((uint)l.Animation).ToString());
+                __AppendAttribute(doc, led, "color", ((uint)l.Color).ToString());
+                __AppendAttribute(doc, led, "cycleTime", ((uint)l.CycleTime).ToString());
+                xmlNodeLEDs.AppendChild(led);
+            }
+
             this.view.Log("CRG returning");
             return this.xmlNodeGripper;
         }

@@ -1076,4 +1076,24 @@ namespace IOLMaster
             }
         }
     }
+
+    /** IO-Link parameter indices */
+    public static class IndexList
+    {
+        /** Direct parameter indices of the IO-Link specification */
+        public enum Direct
+        {
+            systemCommand = 0x02,
+            vendorName = 0x10,
+            vendorText = 0x11,
+            productName = 0x12,
+            productID = 0x13,
+            productText = 0x14,
+            serialNumber = 0x15,
+            hardwareRevision = 0x16,
+            firmwareRevision = 0x17,
+            deviceErrorCount = 0x20,
+            deviceStatus = 0x24
+        }
+    }
 }

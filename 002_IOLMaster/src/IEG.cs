@@ -3,7 +3,7 @@ using System.Xml;
 
 namespace IOLMaster
 {
-    public class IEG : Gripper
+    public class IEG : Gripper, IIEG
     {
         private readonly IViewIEG view;
 

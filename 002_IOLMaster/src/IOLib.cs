@@ -53,12 +53,36 @@ namespace IOLMaster
         void SetGripForceFactor(uint index, uint forceFactor);
 	}
 
+    public interface IViewRPG : IViewGripper
+    {
+    }
+
+    public interface IViewZPG : IViewRPG
+    {
+    }
+
     public interface IViewCRG : IViewIEG
     {
         void SetLEDAnimation(uint index, LEDAnimation animation);
 		void SetLEDColor(uint index, LEDColor color);
 		void SetLEDCycleTime(uint index, LEDCycleTime cycleTime);
 	}
+
+    public interface IViewCRG200 : IViewCRG
+    {
+    }
+
+    public interface IIEG_RPG
+    {
+        void SetOvrGrip(byte ovr);
+        void SetOvrRelease(byte ovr);
+        void SetGripForceFactor(uint index, byte forceFactor);
+    }
+
+    public interface IIEG : IIEG_RPG
+    {
+        void SetHomingDirection(bool positive);
+    }
 
 	/// <summary>
 	/// These numbers are the bytes written to the device and the values in setup reports, so

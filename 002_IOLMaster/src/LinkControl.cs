@@ -5,6 +5,7 @@ namespace IOLMaster
     using System.ComponentModel;
     using System.Management;
     using System.Threading;
+    using IOLMaster.SerialProtocol;
 
     /// <summary>
     /// Owns the Master and relays its events to the view. It picks the device class from DEVINFO,

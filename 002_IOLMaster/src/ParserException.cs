@@ -2,14 +2,21 @@ using System;
 
 namespace IOLMaster
 {
+    /// <summary>
+    /// Occurs when an error concerning message parsing is encountered
+    /// </summary>
     internal class ParserException : Exception
     {
         /// <summary>
-        /// The message argument is not passed to the base, so Message holds the default text.
+        /// Lets the parser fail with no detail; the read loop in Connection catches ParserException
+        /// and only logs its message.
         /// </summary>
-        public ParserException(string str) : base()
+        public ParserException(): base()
         {
+        }
 
+        public ParserException(string message) : base(message)
+        {
         }
     }
 }
