@@ -71,9 +71,9 @@ namespace DeviceConfigurator2
                 return;
             }
 
-            // GripState.None is shown as "NO INIT". Every other state is upper-cased from
-            // Gripper.StateToString.
-            if (gripState == GripState.None)
+            // GripState.NOT_INITIALIZED is shown as "NO INIT". Every other state is upper-cased
+            // from Gripper.StateToString.
+            if (gripState == GripState.NOT_INITIALIZED)
             {
                 lblGripState.Text = "NO INIT";
             }

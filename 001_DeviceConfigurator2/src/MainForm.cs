@@ -1,6 +1,11 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
+using System.IO;
 using System.IO.Ports;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 
 using IOLMaster;
@@ -932,5 +937,261 @@ namespace DeviceConfigurator2
         private LinkLabel llblControlLEDSettings;
         private CheckBox cbIOLinkRepeat;
         private Button btnCtrlPermagripOn;
+            /** US culture settings for parsing and formatting, as Device's */
+        private readonly CultureInfo us = new CultureInfo("en-US");
+
+        /** A field holds an edit the device has not been sent yet */
+        private bool rtoGripDirty;
+        private bool rtoReleaseDirty;
+        private bool invHomingDirty;
+        private bool maintenanceIntervalDirty;
+        private readonly bool[] gripNoPartDirty = new bool[8];
+        private readonly bool[] gripReleaseDirty = new bool[8];
+        private readonly bool[] gripForceDirty = new bool[8];
+        private readonly bool[] switchPosDirty = new bool[4];
+        private readonly bool[] switchWidthDirty = new bool[4];
+
+        /** Set by SignalUploader when the device has answered a firmware update request */
+        private readonly AutoResetEvent fwUpdateResultSignal = new AutoResetEvent(false);
+
+        private readonly Label[] logTimestampLabels;
+        private readonly Label[] logMessageLabels;
+
+        private delegate void SetDeviceDelegate(Device device, uint vendorID, uint deviceID);
+        private delegate void SetConnectedDelegate(bool connected);
+        private delegate void SetIOLStartupDelegate();
+        private delegate void SetIOLOperateDelegate(bool operate);
+        private delegate void SetIOLStateDelegate(uint state);
+        private delegate void SetEventDelegate(uint type, uint mode, uint code, uint instance);
+        private delegate void SetIdentificationDelegate(string vendorName, string vendorText, string productName, string productID, string productText,
+                                                        string serialNo, string hardwareRev, string firmwareRev);
+        private delegate void SetSysDiagnosticsDelegate(uint errorCount, uint deviceStatus);
+        private delegate void SetCyclicDelegate(GripState gripState, bool deviceFault, bool tempFault, bool tempWarning, bool maintenance, bool[] switchFlags, float position);
+        private delegate void SetGripNoPartLimitDelegate(uint index, float noPartLimit);
+        private delegate void SetGripReleaseLimitDelegate(uint index, float releaseLimit);
+        private delegate void SetSwitchPositionDelegate(uint index, float position);
+        private delegate void SetSwitchWidthDelegate(uint index, float width);
+        private delegate void SetExtendedConfigDelegate(uint maintenanceInterval);
+        private delegate void SetGripDiagnosticsDelegate(uint gripTime, uint releaseTime, float temp, uint cycleCount, int cyclesLeft);
+        private delegate void SetLogEntryDelegate(uint index, uint timestamp, string message);
+        private delegate void SetDemoCycleTimeDelegate(float cycleTime);
+        private delegate void SetMotionSettingsDelegate(uint rtoGrip, uint rtoRelease, bool invertHoming);
+        private delegate void SetGripForceFactorDelegate(uint index, uint forceFactor);
+        private delegate void SetLEDAnimationDelegate(uint index, LEDAnimation animation);
+        private delegate void SetLEDColorDelegate(uint index, LEDColor color);
+        private delegate void SetLEDCycleTimeDelegate(uint index, LEDCycleTime cycleTime);
+
+        public MainForm()
+        {
+            InitializeComponent();
+
+            control = new LinkControl(this);
+            xmlForm = new XmlForm();
+
+            logTimestampLabels = new Label[] { lblLogTimestamp0, lblLogTimestamp1, lblLogTimestamp2, lblLogTimestamp3, lblLogTimestamp4,
+                                               lblLogTimestamp5, lblLogTimestamp6, lblLogTimestamp7, lblLogTimestamp8, lblLogTimestamp9 };
+            logMessageLabels = new Label[] { lblLogMessage0, lblLogMessage1, lblLogMessage2, lblLogMessage3, lblLogMessage4,
+                                             lblLogMessage5, lblLogMessage6, lblLogMessage7, lblLogMessage8, lblLogMessage9 };
+
+            // start disconnected, with the port list loaded
+            SetConnected(false);
+        }
+
+        /** @brief Fill the port list with the DC-IOLINK ports found and select the first */
+        private void __LoadPorts()
+        {
+            cbPort.Items.Clear();
+            foreach (string port in control.GetPorts())
+            {
+                cbPort.Items.Add(port);
+            }
+            if (cbPort.Items.Count > 0)
+            {
+                cbPort.SelectedIndex = 0;
+            }
+        }
+
+        /**
+         * @brief Show only the controls the connected device class can serve
+         *
+         * @param deviceID IO-Link device ID of the connected device
+         */
+        private void __SetUI(uint deviceID)
+        {
+            this.deviceID = deviceID;
+            bool isCRG = gripper.IsCRG();
+            bool isIEG = isCRG || gripper.IsIEG();
+
+            // CRG only: grip slots 4-7, LED presets, permagrip, grip index and position calibration
+            Regex crgOnly = new Regex("Grip[4-7]|LED|Permagrip|^cbCtrlGripIndex$|^btnPositionCalibration$");
+            // IEG and CRG: motion settings, force factors and the setup routines
+            Regex iegOnly = new Regex("RTO|InvHome|Force|^(btnFieldCalibration|btnMeasureDamping|btnMinForceTest|btnFullSetup)$");
+            foreach (Control c in __AllControls(tabParams))
+            {
+                if (crgOnly.IsMatch(c.Name))
+                {
+                    c.Visible = isCRG;
+                }
+                else if (iegOnly.IsMatch(c.Name) && !c.Name.StartsWith("lblCtrl") && !c.Name.StartsWith("tbCtrl") && !c.Name.StartsWith("btnCtrl"))
+                {
+                    c.Visible = isIEG;
+                }
+            }
+
+            if (isCRG && !tabParams.TabPages.Contains(tpLEDSettings))
+            {
+                tabParams.TabPages.Insert(tabParams.TabPages.IndexOf(tpGripParams) + 1, tpLEDSettings);
+            }
+            else if (!isCRG)
+            {
+                tabParams.TabPages.Remove(tpLEDSettings);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> __AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in __AllControls(c))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        private void btnConnect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                control.Connect(cbPort.Text);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Failed to open port " + cbPort.Text + ": I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                MessageBox.Show(this, "Failed to open port " + cbPort.Text + ": Access denied.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (ArgumentException)
+            {
+                MessageBox.Show(this, "Failed to open port: No port selected.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show(this, "Port already open.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnDisconnect_Click(object sender, EventArgs e)
+        {
+            control.Disconnect();
+        }
+
+        private void btnParamsReloadAll_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                gripper?.GetGripParameters();
+                gripper?.GetSwitchParameters();
+                (gripper as IEG)?.GetMotionParameters();
+            }
+            catch (InvalidOperationException)
+            {
+                Log("Error loading parameters - not connected");
+                return;
+            }
+            catch (TimeoutException)
+            {
+                Log("Error loading parameters - timed out");
+                return;
+            }
+
+            // the values read back mark their fields clean, so no edit is left to apply
+            foreach (Button btn in __AllControls(tlpGripParams).OfType<Button>())
+            {
+                btn.Enabled = false;
+            }
+        }
+
+        private void btnLEDPresetApply_Click(object sender, EventArgs e)
+        {
+            var btn = (Button)sender;
+            // btnLEDPreset<Animation|Color|CycleTime><index>Apply
+            Match match = Regex.Match(btn.Name, "^btnLEDPreset(Animation|Color|CycleTime)([0-7])Apply$");
+            if (!match.Success)
+            {
+                Log("Button not handled");
+                return;
+            }
+            uint index = uint.Parse(match.Groups[2].Value);
+            ComboBox cb = (ComboBox)tlpLEDPresets.Controls["cbLED" + match.Groups[1].Value + index];
+            try
+            {
+                switch (match.Groups[1].Value)
+                {
+                    case "Animation":
+                        (gripper as CRG)?.SetLEDPresetAnimation(index, (LEDAnimation)cb.SelectedIndex);
+                        break;
+                    case "Color":
+                        (gripper as CRG)?.SetLEDPresetColor(index, (LEDColor)cb.SelectedIndex);
+                        break;
+                    case "CycleTime":
+                        (gripper as CRG)?.SetLEDPresetCycleTime(index, (LEDCycleTime)cb.SelectedIndex);
+                        break;
+                }
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                control.Disconnect();
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show(this, "Request not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            catch (TimeoutException)
+            {
+                MessageBox.Show(this, "Request not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            btnLEDSetEnabled(btn, false);
+        }
+
+        private void btnLogStore_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            dialog.FileName = string.Format("{0}-{1}-log.txt", productID?.Replace(" ", string.Empty), serialNo);
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            try
+            {
+                using (StreamWriter writer = new StreamWriter(dialog.FileName))
+                {
+                    for (int i = 0; i < logTimestampLabels.Length; i++)
+                    {
+                        writer.WriteLine("{0}\t{1}", logTimestampLabels[i].Text, logMessageLabels[i].Text);
+                    }
+                }
+            }
+            catch (IOException ex)
+            {
+                MessageBox.Show(this, "Log not stored: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (UnauthorizedAccessException ex)
+            {
+                MessageBox.Show(this, "Log not stored: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnCtrlApplyAll_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Function not implemented");
+        }
     }
 }
