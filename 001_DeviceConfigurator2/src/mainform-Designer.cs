@@ -332,8 +332,8 @@ namespace DeviceConfigurator2 {
             // tlpGripParams
             // 
             resources.ApplyResources(this.tlpGripParams, "tlpGripParams");
-            this.tlpGripParams.Controls.Add(this.lblGrip5ForceUnit, 0, 27);
-            this.tlpGripParams.Controls.Add(this.tbGrip5Force, 0, 27);
+            this.tlpGripParams.Controls.Add(this.lblGrip5ForceUnit, 2, 27);
+            this.tlpGripParams.Controls.Add(this.tbGrip5Force, 1, 27);
             this.tlpGripParams.Controls.Add(this.lblParamGrip5Force, 0, 27);
             this.tlpGripParams.Controls.Add(this.lblParamGrip7ClosePos, 0, 33);
             this.tlpGripParams.Controls.Add(this.pParamGrip7, 0, 32);
