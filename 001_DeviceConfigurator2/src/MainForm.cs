@@ -1026,7 +1026,8 @@ namespace DeviceConfigurator2
             Regex crgOnly = new Regex("Grip[4-7]|LED|Permagrip|^cbCtrlGripIndex$|^btnPositionCalibration$");
             // IEG and CRG: motion settings, force factors and the setup routines
             Regex iegOnly = new Regex("RTO|InvHome|Force|^(btnFieldCalibration|btnMeasureDamping|btnMinForceTest|btnFullSetup)$");
-            foreach (Control c in __AllControls(tabParams))
+            // the pages themselves are shown by adding or removing them below
+            foreach (Control c in __AllControls(tabParams).Where(c => !(c is TabPage)))
             {
                 if (crgOnly.IsMatch(c.Name))
                 {
