@@ -20,11 +20,12 @@ namespace Tests
     public class DeviceTests
     {
         readonly TestView view = new TestView();
+        readonly Master master = new Master();
         readonly EncodingProbe device;
 
         public DeviceTests()
         {
-            device = new EncodingProbe(new Master(), view);
+            device = new EncodingProbe(master, view);
         }
 
         [Fact]
@@ -85,6 +86,20 @@ namespace Tests
             device.SetCyclic(new byte[] { 0, 0, 0, 0x00 });
             Assert.Equal(GripState.NOT_INITIALIZED, view.GripState);
             Assert.Throws<ArgumentOutOfRangeException>(() => device.SetCyclic(new byte[] { 0, 0, 0, 0x03 }));
+        }
+
+        [Fact]
+        public void QueryRepliesReachTheView()
+        {
+            var parser = new Parser(master);
+            parser.Parse("DEMOCTIME=812.5");
+            Assert.Equal(812.5f, view.Last["SetDemoCycleTime"]);
+            parser.Parse("ERRCNT=[10,20,1,2]");
+            Assert.Equal(new uint[] { 10, 20, 1, 2 }, view.Last["SetErrorCount"]);
+            parser.Parse("TESTMODE=1");
+            Assert.Equal(true, view.Last["SetEMCTestActive"]);
+            parser.Parse("DQ=1");
+            Assert.Equal(true, view.Last["SetDQ"]);
         }
     }
 }

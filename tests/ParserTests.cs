@@ -90,5 +90,15 @@ namespace Tests
             parser.Parse("TESTMODE=0");
             Assert.False(master.GetEMCTestActive());
         }
+
+        [Fact]
+        public void EventsReadCodeTypeInstanceMode()
+        {
+            IOLEventReceivedEventArgs ev = null;
+            master.IOLEventReceivedEvent += (s, e) => ev = (IOLEventReceivedEventArgs)e;
+            parser.Parse("EV=[35840,2,4,3]");
+            Assert.Equal(new uint[] { 35840, IOLEventReceivedEventArgs.WARNING, 4, IOLEventReceivedEventArgs.APPEARS },
+                new[] { ev.Code, ev.Type, ev.Instance, ev.Mode });
+        }
     }
 }

@@ -42,6 +42,9 @@ namespace Tests
         public void SetGripDiagnostics(uint gripTime, uint releaseTime, float temp, uint cycleCount, int cyclesLeft) { }
         public void SetLogEntry(uint index, uint timestamp, string message) { }
         public void SetDemoCycleTime(float cycleTime) { Last["SetDemoCycleTime"] = cycleTime; }
+        public void SetErrorCount(uint readTotal, uint writeTotal, uint readErrors, uint writeErrors) { Last["SetErrorCount"] = new[] { readTotal, writeTotal, readErrors, writeErrors }; }
+        public void SetEMCTestActive(bool active) { Last["SetEMCTestActive"] = active; }
+        public void SetDQ(bool dq) { Last["SetDQ"] = dq; }
         public void SetMotionSettings(uint rtoGrip, uint rtoRelease, bool invertHoming) { }
         public void SetGripForceFactor(uint index, uint forceFactor) { }
         public void SetLEDAnimation(uint index, LEDAnimation animation) { }

@@ -124,15 +124,15 @@ namespace DeviceConfigurator2
         #region IOLMaster.IViewGripper
 
         /// <summary>
-        /// Converts with the current culture, unlike the grip parameters. OverflowException is not
-        /// caught, so a negative or too-large value escapes this handler. The apply button is
-        /// disabled after any caught outcome.
+        /// Reads the current culture's group separators, as SetExtendedConfig writes them, unlike
+        /// the grip parameters. OverflowException is not caught, so a negative or too-large value
+        /// escapes this handler. The apply button is disabled after any caught outcome.
         /// </summary>
         private void btnDiagMaintenanceIntervalApply_Click(object sender, EventArgs e)
         {
             try
             {
-                gripper?.SetMaintenanceInterval(Convert.ToUInt32(tbDiagCyclesInterval.Text));
+                gripper?.SetMaintenanceInterval(uint.Parse(tbDiagCyclesInterval.Text, System.Globalization.NumberStyles.AllowThousands));
             }
             catch (FormatException)
             {
@@ -251,6 +251,9 @@ namespace DeviceConfigurator2
 
         private void btnSetupReset_Click(object sender, EventArgs e)
         {
+            // back to the device's values shown on the identification page
+            tbSetupSerialNo.Text = lblSerialNo.Text;
+            cbSetupHwRev.Text = lblHWRev.Text;
         }
 
         private void btnSetupEventAppear_Click(object sender, EventArgs e)
@@ -355,6 +358,7 @@ namespace DeviceConfigurator2
 
         private void btnTestEMCEnter_Click(object sender, EventArgs e)
         {
+            ((IOLMaster.Device)gripper)?.TestEMC(true);
         }
 
         private void btnTestEMCLeave_Click(object sender, EventArgs e)
@@ -751,6 +755,9 @@ namespace DeviceConfigurator2
 
         private void setIntervalToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The page is selected first, since a control on a hidden page cannot take focus.
+            tabParams.SelectTab(tpDiagnostics);
+            tbDiagCyclesInterval.Focus();
         }
         #endregion
     }

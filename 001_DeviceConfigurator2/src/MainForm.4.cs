@@ -583,7 +583,9 @@ namespace DeviceConfigurator2
                 btnLogReload.Enabled = true;
                 tpSetup.Enabled = true;
                 gbFirmwareUpdate.Enabled = true;
+                gbSettings.Enabled = true;
                 gbDemo.Enabled = true;
+                gbTestEvent.Enabled = true;
                 btnCtrlEnable.Enabled = true;
                 btnCtrlDisable.Enabled = false;
                 // The control buttons start disabled until the gripper is enabled. Only the Enable

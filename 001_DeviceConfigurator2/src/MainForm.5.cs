@@ -967,7 +967,7 @@ namespace DeviceConfigurator2
             {
                 // Sends CQ in SIO mode. The same three failure kinds are handled as for the other
                 // commands.
-                gripper?.SetCQ(cbTestCQ.Enabled);
+                gripper?.SetCQ(cbTestCQ.Checked);
             }
             catch (IOException)
             {

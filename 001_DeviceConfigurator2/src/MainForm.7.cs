@@ -849,10 +849,12 @@ namespace DeviceConfigurator2
             this.btnLEDReloadAll.BackColor = System.Drawing.Color.Transparent;
             this.btnLEDReloadAll.Name = "btnLEDReloadAll";
             this.btnLEDReloadAll.UseVisualStyleBackColor = false;
+            this.btnLEDReloadAll.Click += new System.EventHandler(this.btnLEDReloadAll_Click);
             resources.ApplyResources(this.btnLEDApplyAll, "btnLEDApplyAll");
             this.btnLEDApplyAll.BackColor = System.Drawing.Color.Transparent;
             this.btnLEDApplyAll.Name = "btnLEDApplyAll";
             this.btnLEDApplyAll.UseVisualStyleBackColor = false;
+            this.btnLEDApplyAll.Click += new System.EventHandler(this.btnLEDApplyAll_Click);
             this.pLEDPreset7.BackColor = System.Drawing.SystemColors.ControlLight;
             this.tlpLEDPresets.SetColumnSpan(this.pLEDPreset7, 3);
             this.pLEDPreset7.Controls.Add(this.lblLEDPreset7);

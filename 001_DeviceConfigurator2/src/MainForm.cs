@@ -980,6 +980,9 @@ namespace DeviceConfigurator2
         private delegate void SetLEDAnimationDelegate(uint index, LEDAnimation animation);
         private delegate void SetLEDColorDelegate(uint index, LEDColor color);
         private delegate void SetLEDCycleTimeDelegate(uint index, LEDCycleTime cycleTime);
+        private delegate void SetErrorCountDelegate(uint readTotal, uint writeTotal, uint readErrors, uint writeErrors);
+        private delegate void SetEMCTestActiveDelegate(bool active);
+        private delegate void SetDQDelegate(bool dq);
 
         public MainForm()
         {
@@ -1193,6 +1196,101 @@ namespace DeviceConfigurator2
         private void btnCtrlApplyAll_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException("Function not implemented");
+        }
+            public void SetErrorCount(uint readTotal, uint writeTotal, uint readErrors, uint writeErrors)
+        {
+            if (this.InvokeRequired)
+            {
+                BeginInvoke(new SetErrorCountDelegate(SetErrorCount), new object[] { readTotal, writeTotal, readErrors, writeErrors });
+                return;
+            }
+
+            lblTestReadTotal.Text = readTotal.ToString();
+            lblTestWriteTotal.Text = writeTotal.ToString();
+            lblTestReadErrors.Text = readErrors.ToString();
+            lblTestWriteErrors.Text = writeErrors.ToString();
+        }
+
+        public void SetEMCTestActive(bool active)
+        {
+            if (this.InvokeRequired)
+            {
+                BeginInvoke(new SetEMCTestActiveDelegate(SetEMCTestActive), new object[] { active });
+                return;
+            }
+
+            lblTestEMCEnabled.Text = active ? "Yes" : "No";
+        }
+
+        public void SetDQ(bool dq)
+        {
+            if (this.InvokeRequired)
+            {
+                BeginInvoke(new SetDQDelegate(SetDQ), new object[] { dq });
+                return;
+            }
+
+            cbTestDQ.Checked = dq;
+        }
+
+        private void btnIdentificationReload_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ((Device)gripper)?.GetIdentification();
+            }
+            catch (InvalidOperationException)
+            {
+                Log("Error loading identification - not connected");
+            }
+            catch (TimeoutException)
+            {
+                Log("Error loading identification - timed out");
+            }
+        }
+
+        private void btnLEDReloadAll_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                (gripper as CRG)?.GetLEDParameters();
+            }
+            catch (InvalidOperationException)
+            {
+                Log("Error loading LED presets - not connected");
+            }
+            catch (TimeoutException)
+            {
+                Log("Error loading LED presets - timed out");
+            }
+        }
+
+        private void btnLEDApplyAll_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                for (uint index = 0; index < 8; index++)
+                {
+                    var animation = (ComboBox)tlpLEDPresets.Controls["cbLEDAnimation" + index];
+                    var color = (ComboBox)tlpLEDPresets.Controls["cbLEDColor" + index];
+                    var cycleTime = (ComboBox)tlpLEDPresets.Controls["cbLEDCycleTime" + index];
+                    (gripper as CRG)?.SetLEDPresetAnimation(index, (LEDAnimation)animation.SelectedIndex, (LEDColor)color.SelectedIndex,
+                                                            (LEDCycleTime)cycleTime.SelectedIndex);
+                }
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                control.Disconnect();
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show(this, "Request not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (TimeoutException)
+            {
+                MessageBox.Show(this, "Request not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }

@@ -58,6 +58,7 @@ namespace DeviceConfigurator2 {
             this.cbCtrlGripIndex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.cbCtrlGripIndex, "cbCtrlGripIndex");
             this.cbCtrlGripIndex.FormattingEnabled = true;
+            this.cbCtrlGripIndex.SelectedIndexChanged += new System.EventHandler(this.cbControlGripIndex_CRG_SelectedIndexChanged);
             this.cbCtrlGripIndex.Items.AddRange(new object[] {
             resources.GetString("cbCtrlGripIndex.Items"),
             resources.GetString("cbCtrlGripIndex.Items1"),
@@ -320,6 +321,7 @@ namespace DeviceConfigurator2 {
             resources.ApplyResources(this.btnIdentificationReload, "btnIdentificationReload");
             this.btnIdentificationReload.Name = "btnIdentificationReload";
             this.btnIdentificationReload.UseVisualStyleBackColor = true;
+            this.btnIdentificationReload.Click += new System.EventHandler(this.btnIdentificationReload_Click);
             // 
             // tpGripParams
             // 

@@ -44,6 +44,7 @@ namespace IOLMaster
         {
             this.view = view;
             master.IOLParamReadFinishedEvent += new EventHandler(IOLParamReadFinishedEvent_Handler);
+            master.QueryReturnEvent += new EventHandler(QueryReturnEvent_Handler);
             // The process-data image is kept as whole bytes, so the master's output width must be
             // a multiple of 8 bits; 32 bits gives a 4-byte buffer.
             if (master.pdOutBits % 8 == 0)
@@ -683,6 +684,18 @@ namespace IOLMaster
             {
                 view.Log("DEMOCTIME Query Event");
                 view.SetDemoCycleTime(master.GetDemoCycleTime());
+            }
+            else if (args.Command == "ERRCNT")
+            {
+                view.SetErrorCount(master.GetReadTotal(), master.GetWriteTotal(), master.GetReadErrors(), master.GetWriteErrors());
+            }
+            else if (args.Command == "TESTMODE")
+            {
+                view.SetEMCTestActive(master.GetEMCTestActive());
+            }
+            else if (args.Command == "DQ")
+            {
+                view.SetDQ(master.dqEnabled);
             }
         }
 

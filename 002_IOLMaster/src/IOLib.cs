@@ -43,6 +43,10 @@ namespace IOLMaster
 		void SetLogEntry(uint index, uint timestamp, string message);
 
 		void SetDemoCycleTime(float cycleTime);
+
+		void SetErrorCount(uint readTotal, uint writeTotal, uint readErrors, uint writeErrors);
+		void SetEMCTestActive(bool active);
+		void SetDQ(bool dq);
 	}
 
 	public interface IViewIEG : IViewGripper

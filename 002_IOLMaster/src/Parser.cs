@@ -71,7 +71,7 @@ namespace IOLMaster
 
             // Raised without a null check, unlike the other master events, so a missing subscriber
             // throws NullReferenceException out of Parse.
-            master.IOLEventReceivedEvent(this, new IOLEventReceivedEventArgs(eventCode, eventType, instanceType, mode));
+            master.IOLEventReceivedEvent(this, new IOLEventReceivedEventArgs(eventType, mode, eventCode, instanceType));
 
 
         }
