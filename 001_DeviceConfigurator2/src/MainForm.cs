@@ -1028,7 +1028,7 @@ namespace DeviceConfigurator2
             // CRG only: grip slots 4-7, LED presets, permagrip, grip index and position calibration
             Regex crgOnly = new Regex("Grip[4-7]|LED|Permagrip|^cbCtrlGripIndex$|^btnPositionCalibration$");
             // IEG and CRG: motion settings, force factors and the setup routines
-            Regex iegOnly = new Regex("RTO|InvHome|Force|^(btnFieldCalibration|btnMeasureDamping|btnMinForceTest|btnFullSetup)$");
+            Regex iegOnly = new Regex("RTO|InvHome|Grip[0-3]Force|^(btnFieldCalibration|btnMeasureDamping|btnMinForceTest|btnFullSetup)$");
             // the pages themselves are shown by adding or removing them below
             foreach (Control c in __AllControls(tabParams).Where(c => !(c is TabPage)))
             {
@@ -1036,7 +1036,7 @@ namespace DeviceConfigurator2
                 {
                     c.Visible = isCRG;
                 }
-                else if (iegOnly.IsMatch(c.Name) && !c.Name.StartsWith("lblCtrl") && !c.Name.StartsWith("tbCtrl") && !c.Name.StartsWith("btnCtrl"))
+                else if (iegOnly.IsMatch(c.Name))
                 {
                     c.Visible = isIEG;
                 }
