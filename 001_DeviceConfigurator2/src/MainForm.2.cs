@@ -23,27 +23,27 @@ namespace DeviceConfigurator2
             {
                 if (gripper != null)
                 {
-                    ((IOLMaster.IIEG_RPG)gripper).SetOvrGrip(Convert.ToByte(tbRTOGrip.Text, us));
-                    ((IOLMaster.IIEG_RPG)gripper).SetOvrRelease(Convert.ToByte(tbRTORelease.Text, us));
-                    ((IOLMaster.IIEG)gripper).SetHomingDirection(cbInvHome.Checked);
+                    (gripper as IOLMaster.IIEG_RPG)?.SetOvrGrip(Convert.ToByte(tbRTOGrip.Text, us));
+                    (gripper as IOLMaster.IIEG_RPG)?.SetOvrRelease(Convert.ToByte(tbRTORelease.Text, us));
+                    (gripper as IOLMaster.IIEG)?.SetHomingDirection(cbInvHome.Checked);
 
                     // Index 0..3 selects one of four grip presets. Each preset gets a no-part
                     // limit, a release limit and a force factor, in that order.
                     gripper.SetGripNoPartLimit(0, Convert.ToSingle(tbGrip0ClosePos.Text, us));
                     gripper.SetGripReleaseLimit(0, Convert.ToSingle(tbGrip0OpenPos.Text, us));
-                    ((IOLMaster.IIEG_RPG)gripper).SetGripForceFactor(0, Convert.ToByte(tbGrip0Force.Text, us));
+                    (gripper as IOLMaster.IIEG_RPG)?.SetGripForceFactor(0, Convert.ToByte(tbGrip0Force.Text, us));
 
                     gripper.SetGripNoPartLimit(1, Convert.ToSingle(tbGrip1ClosePos.Text, us));
                     gripper.SetGripReleaseLimit(1, Convert.ToSingle(tbGrip1OpenPos.Text, us));
-                    ((IOLMaster.IIEG_RPG)gripper).SetGripForceFactor(1, Convert.ToByte(tbGrip1Force.Text, us));
+                    (gripper as IOLMaster.IIEG_RPG)?.SetGripForceFactor(1, Convert.ToByte(tbGrip1Force.Text, us));
 
                     gripper.SetGripNoPartLimit(2, Convert.ToSingle(tbGrip2ClosePos.Text, us));
                     gripper.SetGripReleaseLimit(2, Convert.ToSingle(tbGrip2OpenPos.Text, us));
-                    ((IOLMaster.IIEG_RPG)gripper).SetGripForceFactor(2, Convert.ToByte(tbGrip2Force.Text, us));
+                    (gripper as IOLMaster.IIEG_RPG)?.SetGripForceFactor(2, Convert.ToByte(tbGrip2Force.Text, us));
 
                     gripper.SetGripNoPartLimit(3, Convert.ToSingle(tbGrip3ClosePos.Text, us));
                     gripper.SetGripReleaseLimit(3, Convert.ToSingle(tbGrip3OpenPos.Text, us));
-                    ((IOLMaster.IIEG_RPG)gripper).SetGripForceFactor(3, Convert.ToByte(tbGrip3Force.Text, us));
+                    (gripper as IOLMaster.IIEG_RPG)?.SetGripForceFactor(3, Convert.ToByte(tbGrip3Force.Text, us));
 
                     // Switch points 0..3 each get a position, then a width.
                     gripper.SetSwitchPosition(0, Convert.ToSingle(tbSwitch0Pos.Text, us));

@@ -439,9 +439,8 @@ namespace DeviceConfigurator2
 
         private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Environment.Exit ends the process without raising FormClosing, so the disconnect and
-            // dispose steps in MainForm_FormClosing do not run on this path.
-            Environment.Exit(0);
+            // Closing the form raises FormClosing, so MainForm_FormClosing disconnects and disposes.
+            Close();
         }
 
         private void btnClearEvents_Click(object sender, EventArgs e)

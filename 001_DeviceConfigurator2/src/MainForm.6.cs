@@ -48,6 +48,7 @@ namespace DeviceConfigurator2 {
         }
 
         private void llblControlLEDSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+            this.tabParams.SelectTab(this.tpLEDSettings);
             this.lblLEDPreset0.Focus();
         }
 

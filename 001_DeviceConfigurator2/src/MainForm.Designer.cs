@@ -226,6 +226,7 @@ namespace DeviceConfigurator2
             // 
             resources.ApplyResources(this.logExportToolStripMenuItem, "logExportToolStripMenuItem");
             this.logExportToolStripMenuItem.Name = "logExportToolStripMenuItem";
+            this.logExportToolStripMenuItem.Click += new System.EventHandler(this.btnLogStore_Click);
             // 
             // helpToolStripMenuItem
             // 

@@ -937,7 +937,7 @@ namespace DeviceConfigurator2
         private LinkLabel llblControlLEDSettings;
         private CheckBox cbIOLinkRepeat;
         private Button btnCtrlPermagripOn;
-            /** US culture settings for parsing and formatting, as Device's */
+        /** US culture settings for parsing and formatting, as Device's */
         private readonly CultureInfo us = new CultureInfo("en-US");
 
         /** A field holds an edit the device has not been sent yet */
@@ -1197,7 +1197,8 @@ namespace DeviceConfigurator2
         {
             throw new NotImplementedException("Function not implemented");
         }
-            public void SetErrorCount(uint readTotal, uint writeTotal, uint readErrors, uint writeErrors)
+
+        public void SetErrorCount(uint readTotal, uint writeTotal, uint readErrors, uint writeErrors)
         {
             if (this.InvokeRequired)
             {

@@ -156,7 +156,7 @@ static class Program
             int[,] led = { { 0, 0, 4 }, { 2, 2, 0 }, { 3, 1, 6 }, { 4, 3, 3 }, { 5, 4, 4 }, { 9, 5, 4 }, { 14, 0, 5 }, { 1, 0, 0 } };
             for (int i = 0; i < 8; i++) P[0x80 + i] = R(B(led[i, 0], 1), B(led[i, 1], 1), B(led[i, 2], 1));
         }
-        int[] sp = { 50, part, stroke - 50, 0 }, sw = { 100, 200, 100, 0 };
+        int[] sp = { 50, part, stroke - 50, 0 }, sw = { 100, 200, 100, 50 };
         for (int i = 0; i < 4; i++) P[0x90 + i] = R(B(sp[i], 2), B(sw[i], 2));
         P[0x140] = R(B(kind == Kind.RPG || kind == Kind.ZPG ? 500000 : 1000000, 4));
     }
