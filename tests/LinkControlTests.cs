@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Xml;
 using IOLMaster;
 using Xunit;
 
@@ -38,11 +39,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Against the DC-IOLINK stand-in behind socat (run with the pty shim preloaded, as
-        /// tests/run does): connect, reach OPERATE, load identification and grip presets, grip.
+        /// Against the DC-IOLINK stand-in with a CRG behind socat (run with the pty shim preloaded,
+        /// as tests/run does): connect, reach OPERATE with identification and parameters loaded,
+        /// then run the job.
         /// </summary>
-        [Fact]
-        public void ConnectsReachesOperateLoadsTheDeviceAndGrips()
+        static void WithDevice(Action<LinkControl, TestView, Gripper> job)
         {
             string folder = Path.Combine(Path.GetTempPath(), "dc2-ports-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -59,16 +60,7 @@ namespace Tests
                 control.Connect(link);
                 WaitFor(() => view.Last.TryGetValue("SetIOLState", out var s) && (uint)s == 4, "OPERATE");
                 WaitFor(() => view.Last.ContainsKey("SetIdentification") && view.Last.ContainsKey("SetGripNoPartLimit7"), "parameters");
-                Assert.IsType<CRG>(view.Device);
-                Assert.StartsWith("CRG", (string)view.Last["SetIdentification"]);
-
-                var gripper = (Gripper)view.Device;
-                gripper.CommandEnable();
-                gripper.CommandHoming();
-                WaitFor(() => view.GripState == GripState.RELEASED, "homing");
-                gripper.CommandEnable();
-                gripper.CommandGrip(0);
-                WaitFor(() => view.GripState == GripState.HOLDING, "holding");
+                job(control, view, (Gripper)view.Device);
             }
             finally
             {
@@ -76,6 +68,153 @@ namespace Tests
                 socat.Kill();
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void ConnectsReachesOperateLoadsTheDeviceAndGrips()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                Assert.IsType<CRG>(view.Device);
+                Assert.StartsWith("CRG", (string)view.Last["SetIdentification"]);
+
+                gripper.CommandEnable();
+                gripper.CommandHoming();
+                WaitFor(() => view.GripState == GripState.RELEASED, "homing");
+                gripper.CommandEnable();
+                gripper.CommandGrip(0);
+                WaitFor(() => view.GripState == GripState.HOLDING, "holding");
+            });
+        }
+
+        /// <summary>The view's values are dropped after writing, so only the device's answers bring them back.</summary>
+        [Fact]
+        public void WrittenParametersAreReadBackFromTheDevice()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                var crg = (CRG)gripper;
+                crg.SetGripNoPartLimit(1, 3.21f);
+                crg.SetSwitchWidth(2, 1.5f);
+                crg.SetLEDPresetColor(3, LEDColor.LED_COLOR_MAGENTA);
+                view.Last.Clear();
+                crg.GetGripParameters();
+                crg.GetSwitchParameters();
+                crg.GetLEDParameters();
+                WaitFor(() => view.Last.ContainsKey("SetGripNoPartLimit1") && view.Last.ContainsKey("SetSwitchWidth2")
+                              && view.Last.ContainsKey("SetLEDColor3"), "read-back");
+                Assert.Equal(3.21, (float)view.Last["SetGripNoPartLimit1"], 2);
+                Assert.Equal(1.5, (float)view.Last["SetSwitchWidth2"], 2);
+                Assert.Equal(LEDColor.LED_COLOR_MAGENTA, view.Last["SetLEDColor3"]);
+            });
+        }
+
+        [Fact]
+        public void SystemCommandsReachTheLogTheDiagnosticsAndTheFactoryValues()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                float factory = (float)view.Last["SetGripReleaseLimit0"];
+                gripper.StoreConfiguration();
+                gripper.MaintenanceCounterReset();
+                view.Last.Clear();
+                gripper.GetLog();
+                gripper.GetGripDiagnostics();
+                WaitFor(() => view.Last.ContainsKey("SetLogEntry9") && view.Last.ContainsKey("SetGripDiagnostics"), "log and diagnostics");
+                Assert.Equal("Maintenance counter reset", view.Last["SetLogEntry0"]);
+                Assert.Equal("Parameters stored", view.Last["SetLogEntry1"]);
+                Assert.Equal(1000000, view.Last["SetGripDiagnostics"]);   // cycles left: the CRG's whole interval
+
+                gripper.SetGripReleaseLimit(0, factory + 1);
+                gripper.FactoryReset();
+                gripper.GetGripParameters();
+                WaitFor(() => (float)view.Last["SetGripReleaseLimit0"] == factory, "the factory release limit");
+            });
+        }
+
+        [Fact]
+        public void TheTestEventAppearsAndDisappears()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                // SetEvent keeps { type, mode, code, instance }
+                gripper.TestEvent(true);
+                WaitFor(() => view.Last.TryGetValue("SetEvent", out var e) && ((uint[])e)[1] == IOLEventReceivedEventArgs.APPEARS, "the event to appear");
+                Assert.Equal(0x8C00u, ((uint[])view.Last["SetEvent"])[2]);
+                gripper.TestEvent(false);
+                WaitFor(() => ((uint[])view.Last["SetEvent"])[1] == IOLEventReceivedEventArgs.DISAPPEARS, "the event to disappear");
+                Assert.Equal(0x8C00u, ((uint[])view.Last["SetEvent"])[2]);
+            });
+        }
+
+        [Fact]
+        public void ANewSerialNumberComesBackFromTheIdentification()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                gripper.SetIdentification("HW 2.0", 4711);
+                gripper.GetIdentification();
+                WaitFor(() => ((string)view.Last["SetIdentification"]).StartsWith("CRG 40/4711/HW 2.0/"), "the new serial number");
+            });
+        }
+
+        [Fact]
+        public void TheDeviceAcknowledgesAFirmwareImageForItselfOnly()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                // header as the program's file check reads it: payload size, checksum, vendor ID, device ID; payload from 32
+                var image = new byte[32 + 1500];
+                BitConverter.GetBytes(1500u).CopyTo(image, 0);
+                BitConverter.GetBytes(gripper.ChecksumCreate(ref image, 32, 1500, uint.MaxValue)).CopyTo(image, 4);
+                BitConverter.GetBytes((ushort)815).CopyTo(image, 8);
+                BitConverter.GetBytes((ushort)41).CopyTo(image, 10);
+                gripper.UpdateStart(image);
+                WaitFor(() => view.UploaderSignals.Count == 1, "BLSTART");
+                gripper.UpdateProgram(0, ref image, 0, image.Length);
+                WaitFor(() => view.UploaderSignals.Count == 2, "BLPGM");
+                gripper.UpdateEnd();
+                WaitFor(() => view.UploaderSignals.Count == 3, "BLEND");
+                image[10] = 99;
+                gripper.UpdateStart(image);
+                WaitFor(() => view.UploaderSignals.Count == 4, "BLSTART for device 99");
+                // SignalUploader's argument: cancel
+                Assert.Equal(new[] { false, false, false, true }, view.UploaderSignals.ToArray());
+            });
+        }
+
+        [Fact]
+        public void TheStatusReportHoldsIdentificationPresetsAndLog()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                var doc = new XmlDocument();
+                gripper.SetupReport(doc);
+                Assert.Equal("20240041", doc.SelectSingleNode("/device/system/@serialNo").Value);
+                Assert.Equal("CRG 40", doc.SelectSingleNode("/device/system/product/@name").Value);
+                Assert.Equal(8, doc.SelectNodes("//gripPresets/grip").Count);
+                Assert.Equal("8.50", doc.SelectSingleNode("//gripPresets/grip[@index='0']/@noPartLimit").Value);
+                Assert.Equal("1.00", doc.SelectSingleNode("//switchPresets/switch[@index='0']/@width").Value);
+                Assert.Equal(8, doc.SelectNodes("//ledPresets/led").Count);
+                Assert.Equal("Power on", doc.SelectSingleNode("//log/message").InnerText);
+            });
+        }
+
+        [Fact]
+        public void AfterFallbackTheCqLevelIsReadBackThroughDq()
+        {
+            WithDevice((control, view, gripper) =>
+            {
+                control.Fallback();
+                WaitFor(() => (uint)view.Last["SetIOLState"] == 5, "SIO mode");
+                foreach (bool level in new[] { true, false })
+                {
+                    gripper.SetCQ(level);
+                    view.Last.TryRemove("SetDQ", out _);
+                    gripper.GetDQ();
+                    WaitFor(() => view.Last.TryGetValue("SetDQ", out var dq) && (bool)dq == level, "DQ " + level);
+                }
+            });
         }
     }
 }
