@@ -213,14 +213,21 @@ namespace DeviceConfigurator2
         }
 
         /// <summary>
-        /// The serial number is parsed with the current culture. FormatException and
-        /// OverflowException are not among the caught types.
+        /// The serial number is parsed with the current culture.
         /// </summary>
         private void btnSetupSave_Click(object sender, EventArgs e)
         {
             try
             {
                 ((IOLMaster.Device)gripper)?.SetIdentification(cbSetupHwRev.Text, Convert.ToUInt32(tbSetupSerialNo.Text));
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(this, "Command not sent: Value out of range.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show(this, "Command not sent: Number format error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (IOException)
             {
@@ -358,12 +365,44 @@ namespace DeviceConfigurator2
 
         private void btnTestEMCEnter_Click(object sender, EventArgs e)
         {
-            ((IOLMaster.Device)gripper)?.TestEMC(true);
+            try
+            {
+                ((IOLMaster.Device)gripper)?.TestEMC(true);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                control.Disconnect();
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show(this, "System Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (TimeoutException)
+            {
+                MessageBox.Show(this, "System Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnTestEMCLeave_Click(object sender, EventArgs e)
         {
-            ((IOLMaster.Device)gripper)?.TestEMC(false);
+            try
+            {
+                ((IOLMaster.Device)gripper)?.TestEMC(false);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                control.Disconnect();
+            }
+            catch (InvalidOperationException)
+            {
+                MessageBox.Show(this, "System Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (TimeoutException)
+            {
+                MessageBox.Show(this, "System Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnTestUpdateCounter_Click(object sender, EventArgs e)
@@ -388,10 +427,8 @@ namespace DeviceConfigurator2
         }
 
         /// <summary>
-        /// Counters are cleared in the display before the request is sent. The cycle count is
-        /// parsed outside the try block, so a bad entry throws before any request is sent. The
-        /// final GetErrorCounter is also outside the try block and runs even after a caught
-        /// failure.
+        /// Counters are cleared in the display before the request is sent. A bad cycle count
+        /// sends no request, and the counters are read back only after the restart was sent.
         /// </summary>
         private void btnTestResetCounter_Click(object sender, EventArgs e)
         {
@@ -400,10 +437,19 @@ namespace DeviceConfigurator2
             lblTestWriteTotal.Text = "0";
             lblTestReadErrors.Text = "0";
             lblTestWriteErrors.Text = "0";
-            lastChecked = Convert.ToUInt32(cbTestCheckCycles.Text, us);
             try
             {
+                lastChecked = Convert.ToUInt32(cbTestCheckCycles.Text, us);
                 ((IOLMaster.Device)gripper)?.RestartErrorCounter(lastChecked);
+                ((IOLMaster.Device)gripper)?.GetErrorCounter();
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(this, "Request not sent: Value out of range.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show(this, "Request not sent: Number format error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (IOException)
             {
@@ -418,7 +464,6 @@ namespace DeviceConfigurator2
             {
                 MessageBox.Show(this, "System Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            ((IOLMaster.Device)gripper)?.GetErrorCounter();
         }
         private void btnTestResetCycleCounter_Click(object sender, EventArgs e)
         {
@@ -543,7 +588,8 @@ namespace DeviceConfigurator2
                 fileData = null;
                 MessageBox.Show(this, "Unbekannter Fehler. Firmware kann nicht aktualisiert werden.", "Firmware Update", MessageBoxButtons.OK, MessageBoxIcon.Error);                    
             }
-            btnFirmwareUpdate.Enabled = true;
+            // Stays disabled while an upload sends fileData; fileUploader_RunWorkerCompleted enables it.
+            btnFirmwareUpdate.Enabled = !fileUploader.IsBusy;
         }
 
         /// <summary>
@@ -636,8 +682,8 @@ namespace DeviceConfigurator2
         }
 
         /// <summary>
-        /// On success the update button stays disabled and the progress bar stays visible. Only the
-        /// failure paths re-enable the button and clear fileData.
+        /// Enables the update button again. On success the progress bar stays visible; only the
+        /// failure paths clear fileData and hide it.
         /// </summary>
         private void fileUploader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -648,6 +694,7 @@ namespace DeviceConfigurator2
                 if (result == 0)
                 {
                     Log("Upload success\n");
+                    btnFirmwareUpdate.Enabled = true;
                     MessageBox.Show("Firmware Update successfully stored!", "Firmware Update", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else

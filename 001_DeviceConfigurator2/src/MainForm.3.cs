@@ -49,9 +49,9 @@ public partial class MainForm
 
     #region Greifer Ansteuerung
     /// <summary>
-    /// Sends the enable command and then unlocks the motion controls. If the master reports that it
-    /// is not connected, the early return leaves every button as it was, so the UI never shows an
-    /// enabled gripper that the device did not accept.
+    /// Sends the enable command and then unlocks the motion controls. If the command fails, the
+    /// early return leaves every button as it was (or as the disconnect set them), so the UI never
+    /// shows an enabled gripper that the device did not accept.
     /// </summary>
     private void btnCtrlEnable_Click (object sender, EventArgs e)
     {
@@ -63,12 +63,12 @@ public partial class MainForm
         {
             MessageBox.Show (this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             control.Disconnect ();
+            return;
         }
         catch (InvalidOperationException)
         {
             MessageBox.Show (this, "Failed to set cyclic output data: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            // Returning here keeps Enable active and the motion buttons locked. The IOException
-            // path has no return, so it falls through to the button updates after disconnecting.
+            // Returning here keeps Enable active and the motion buttons locked.
             return;
         }
 
@@ -118,6 +118,7 @@ public partial class MainForm
         {
             MessageBox.Show (this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             control.Disconnect ();
+            return;
         }
         catch (InvalidOperationException)
         {

@@ -774,11 +774,25 @@ namespace DeviceConfigurator2
 
         /// <summary>
         /// Switches the port into SIO mode and enables only the SIO test controls. The buttons
-        /// toggle even when gripper is null.
+        /// toggle even when gripper is null, but not when the command was not sent.
         /// </summary>
         private void btnTestSIOEnter_Click(object sender, EventArgs e)
         {
-            gripper?.EnableSIO(true);
+            try
+            {
+                gripper?.EnableSIO(true);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                control.Disconnect();
+                return;
+            }
+            catch (System.InvalidOperationException)
+            {
+                MessageBox.Show(this, "System Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             btnTestSIOSetCQ.Enabled = true;
             btnTestSIOGetDQ.Enabled = true;
@@ -792,7 +806,21 @@ namespace DeviceConfigurator2
         /// </summary>
         private void btnTestSIOLeave_Click(object sender, EventArgs e)
         {
-            gripper?.EnableSIO(false);
+            try
+            {
+                gripper?.EnableSIO(false);
+            }
+            catch (IOException)
+            {
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                control.Disconnect();
+                return;
+            }
+            catch (System.InvalidOperationException)
+            {
+                MessageBox.Show(this, "System Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             btnTestSIOSetCQ.Enabled = false;
             btnTestSIOGetDQ.Enabled = false;
