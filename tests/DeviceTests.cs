@@ -96,8 +96,12 @@ namespace Tests
             Assert.Equal(812.5f, view.Last["SetDemoCycleTime"]);
             parser.Parse("ERRCNT=[10,20,1,2]");
             Assert.Equal(new uint[] { 10, 20, 1, 2 }, view.Last["SetErrorCount"]);
+            // GetTestConfig asks (and fails here, with no link) until the TESTMODE reply ends the pending query
+            Assert.Throws<InvalidOperationException>(() => device.GetTestConfig());
+            device.GetTestConfig();
             parser.Parse("TESTMODE=1");
             Assert.Equal(true, view.Last["SetEMCTestActive"]);
+            Assert.Throws<InvalidOperationException>(() => device.GetTestConfig());
             parser.Parse("DQ=1");
             Assert.Equal(true, view.Last["SetDQ"]);
         }

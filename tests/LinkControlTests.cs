@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Xml;
 using IOLMaster;
@@ -38,12 +40,13 @@ namespace Tests
             Assert.True(condition(), "timed out waiting for " + what);
         }
 
+        static bool InState(TestView view, uint state) => view.Last.TryGetValue("SetIOLState", out var s) && (uint)s == state;
+
         /// <summary>
-        /// Against the DC-IOLINK stand-in with a CRG behind socat (run with the pty shim preloaded,
-        /// as tests/run does): connect, reach OPERATE with identification and parameters loaded,
-        /// then run the job.
+        /// Starts the DC-IOLINK stand-in with the given device ID behind socat (run with the pty
+        /// shim preloaded, as tests/run does) and hands its port to the job, not yet connected.
         /// </summary>
-        static void WithDevice(Action<LinkControl, TestView, Gripper> job)
+        static void WithStandIn(int deviceID, Action<LinkControl, TestView, string> job)
         {
             string folder = Path.Combine(Path.GetTempPath(), "dc2-ports-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -51,22 +54,88 @@ namespace Tests
             string standIn = Path.Combine(Path.GetDirectoryName(typeof(LinkControlTests).Assembly.Location),
                 "../../../../stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe");
             var socat = Process.Start(new ProcessStartInfo("socat",
-                $"\"PTY,link={link},raw,echo=0\" \"EXEC:mono {Path.GetFullPath(standIn)} 41\"") { UseShellExecute = false });
+                $"\"PTY,link={link},raw,echo=0\" \"EXEC:mono {Path.GetFullPath(standIn)} {deviceID}\"") { UseShellExecute = false });
             var view = new TestView();
             var control = new LinkControl(view);
             try
             {
                 WaitFor(() => File.Exists(link), "the stand-in's port");
-                control.Connect(link);
-                WaitFor(() => view.Last.TryGetValue("SetIOLState", out var s) && (uint)s == 4, "OPERATE");
-                WaitFor(() => view.Last.ContainsKey("SetIdentification") && view.Last.ContainsKey("SetGripNoPartLimit7"), "parameters");
-                job(control, view, (Gripper)view.Device);
+                job(control, view, link);
             }
             finally
             {
                 control.Disconnect();
                 socat.Kill();
                 Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// Against the stand-in with a CRG: connect, reach OPERATE with identification and
+        /// parameters loaded, then run the job.
+        /// </summary>
+        static void WithDevice(Action<LinkControl, TestView, Gripper> job)
+        {
+            WithStandIn(41, (control, view, link) =>
+            {
+                control.Connect(link);
+                WaitFor(() => InState(view, 4), "OPERATE");
+                WaitFor(() => view.Last.ContainsKey("SetIdentification") && view.Last.ContainsKey("SetGripNoPartLimit7"), "parameters");
+                job(control, view, (Gripper)view.Device);
+            });
+        }
+
+        [Fact]
+        public void DisconnectReleasesAPortWhoseMasterNeverAnswered()
+        {
+            WithStandIn(41, (control, view, link) =>
+            {
+                // a peer that sends only empty lines and never answers ID?
+                string silent = link + "-silent";
+                var peer = Process.Start(new ProcessStartInfo("socat",
+                    $"\"PTY,link={silent},raw,echo=0\" \"SYSTEM:while echo; do sleep 0.2; done\"") { UseShellExecute = false });
+                try
+                {
+                    WaitFor(() => File.Exists(silent), "the silent port");
+                    control.Connect(silent);
+                    Thread.Sleep(500);
+                    control.Disconnect();
+                    control.Connect(link);
+                    WaitFor(() => InState(view, 4), "OPERATE on the stand-in");
+                }
+                finally
+                {
+                    peer.Kill();
+                }
+            });
+        }
+
+        [Fact]
+        public void OperateWithAnUnknownDeviceIDKeepsTheLinkUp()
+        {
+            WithStandIn(99, (control, view, link) =>
+            {
+                control.Connect(link);
+                WaitFor(() => InState(view, 3), "PREOPERATE");
+                control.Operate();
+                WaitFor(() => InState(view, 4), "OPERATE");
+                Thread.Sleep(1000);   // the poll thread reads PDIN with no device to hand it to
+                Assert.Null(view.Device);
+                Assert.True(InState(view, 4));
+            });
+        }
+
+        [Fact]
+        public void AConfigLoadThatFailedDoesNotBlockTheNext()
+        {
+            var view = new TestView();
+            var control = new LinkControl(view);
+            var parser = new Parser((Master)typeof(LinkControl).GetField("master", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control));
+            // Each DEVINFO reply creates the device and starts a load, which fails here: no link.
+            for (int load = 1; load <= 2; load++)
+            {
+                parser.Parse("DEVINFO=[20,2,2,32,16,1,1,815,41]");
+                WaitFor(() => view.Logs.Count(l => l == "Error loading identification - not connected") == load, "load " + load);
             }
         }
 

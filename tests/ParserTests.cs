@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using IOLMaster;
 using Xunit;
 
@@ -46,8 +47,14 @@ namespace Tests
             Assert.Equal(96u, read.Index);
             Assert.Equal(0u, read.SubIndex);
             Assert.Equal(new byte[] { 0x03, 0xE8, 0xFF, 0x38, 0x64 }, read.Data);
+            // a reply that fails to parse still ends the outstanding request
+            var outstanding = typeof(Master).GetField("paramIOActive", BindingFlags.NonPublic | BindingFlags.Instance);
+            outstanding.SetValue(master, true);
             Assert.Throws<ParserException>(() => parser.Parse("GETPARAM[96][0]=[03,ZZ]"));
+            Assert.True(master.ParamIdle());
+            outstanding.SetValue(master, true);
             Assert.Throws<ParserException>(() => parser.Parse("GETPARAM[96]x[0]=[03]"));
+            Assert.True(master.ParamIdle());
         }
 
         [Fact]
@@ -72,6 +79,22 @@ namespace Tests
             Assert.Equal(1, pending);
             parser.Parse("PDIN=[04,B0,10,08]");
             Assert.Equal(0xB1, master.pdIn[1]);
+            // an EV reply that fails to parse still ends the query
+            parser.Parse("EV=[1,2]");
+            parser.Parse("PDIN=[04,B0,10,08],1");
+            Assert.Equal(2, pending);
+        }
+
+        [Fact]
+        public void ProcessOutputTakesWholeBytesForItsBitWidth()
+        {
+            parser.Parse("DEVINFO=[20,2,2,32,4,1,1,815,41]");
+            // The ID reply connects the master; its startup commands find no port here.
+            Assert.Throws<InvalidOperationException>(() => parser.Parse("ID=\"DC-IOLINK\""));
+            parser.Parse("MODE=4");
+            var outputs = new byte[1];
+            // 4 bits take one byte: the length passes, and only the send finds no port
+            Assert.Equal("Port not initialized", Assert.Throws<InvalidOperationException>(() => master.SetPDOut(ref outputs)).Message);
         }
 
         [Fact]

@@ -15,6 +15,7 @@ namespace Tests
         public bool[] Switches;
         public float Position;
         public readonly ConcurrentQueue<bool> UploaderSignals = new ConcurrentQueue<bool>();
+        public readonly ConcurrentQueue<string> Logs = new ConcurrentQueue<string>();
 
         public void SetDevice(Device device, uint vendorID, uint deviceID) { Device = device; Last["SetDevice"] = deviceID; }
         public void SetConnected(bool connected) { Last["SetConnected"] = connected; }
@@ -22,7 +23,7 @@ namespace Tests
         public void SetIOLOperate(bool operate) { }
         public void SetIOLState(uint state) { Last["SetIOLState"] = state; }
         public void SetEvent(uint type, uint mode, uint code, uint instance) { Last["SetEvent"] = new[] { type, mode, code, instance }; }
-        public void Log(string str, params object[] args) { }
+        public void Log(string str, params object[] args) { Logs.Enqueue(str); }
         public void SetIdentification(string vendorName, string vendorText, string productName, string productID, string productText,
                                       string serialNo, string hardwareRev, string firmwareRev) { Last["SetIdentification"] = string.Join("/", productName, serialNo, hardwareRev, firmwareRev); }
         public void SetSysDiagnostics(uint errorCount, uint deviceStatus) { }

@@ -96,13 +96,14 @@ namespace IOLMaster
                     try
                     {
                         // ReadLine blocks until a newline arrives or the read times out. Any
-                        // exception, including one from the port being closed, gives null and the
-                        // loop goes on until threadExit is set.
+                        // exception, such as from a closed port or a device that is gone, gives
+                        // null and ends the loop.
                         str = serialPort.ReadLine();
                     }
                     catch (Exception)
                     {
                         str = null;
+                        threadExit = true;
                     }
 
                     if ((str != null) && (str.Length > 0))

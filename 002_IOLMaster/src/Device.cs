@@ -21,7 +21,7 @@ namespace IOLMaster
         /** Diagnostics subroutine is running */
         private bool diagnosticsPending = false;
         /** Testing device subroutine is running */
-        private bool testConfigPending = false;
+        protected bool testConfigPending = false;
 
         /** View interface */
         private readonly IViewDevice view;
@@ -227,8 +227,8 @@ namespace IOLMaster
         {
             if (!testConfigPending)
             {
-                // Nothing in this class clears this flag except Reset, so further calls do nothing
-                // until Reset runs.
+                // The TESTMODE reply clears this flag (in Gripper's query handler), as does Reset;
+                // until then further calls do nothing.
                 testConfigPending = true;
                 master.EMCTestModeGet();
             }

@@ -691,6 +691,7 @@ namespace IOLMaster
             }
             else if (args.Command == "TESTMODE")
             {
+                testConfigPending = false;
                 view.SetEMCTestActive(master.GetEMCTestActive());
             }
             else if (args.Command == "DQ")

@@ -166,7 +166,8 @@ namespace IOLMaster
                             Thread.Sleep(100);
                             continue;
                         }
-                        this.device.SetCyclic(cyclic);
+                        // No device exists when DEVINFO named an unknown vendor or device ID.
+                        this.device?.SetCyclic(cyclic);
                         Thread.Sleep(100);
                     }
                 });
@@ -189,8 +190,9 @@ namespace IOLMaster
 
         private void __LoadConfig()
         {
-            // While configLoadThread is set, further calls only log.
-            if (this.configLoadThread == null)
+            // While the previous load thread is running, further calls only log. A load that
+            // returned early leaves configLoadThread set, but its thread has ended.
+            if (this.configLoadThread == null || !this.configLoadThread.IsAlive)
             {
                 this.configLoadThread = new Thread(() =>
                 {
@@ -357,6 +359,7 @@ namespace IOLMaster
                                 else
                                 {
                                     this.view.Log("Unknown device type: " + deviceat);
+                                    device = null;
                                 }
 
                                 // Setting the device hands it to the view and starts the config

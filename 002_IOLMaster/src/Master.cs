@@ -72,8 +72,8 @@ namespace IOLMaster
 
         internal uint pdInBits;
         /// <summary>
-        /// SetPDOut expects pdOutBits / 8 bytes, using integer division: 16 bits gives 2 bytes and
-        /// 12 bits gives 1.
+        /// SetPDOut expects pdOutBits / 8 bytes, rounded up: 16 bits gives 2 bytes and 12 bits
+        /// gives 2.
         /// </summary>
         internal uint pdOutBits;
 
@@ -182,7 +182,7 @@ namespace IOLMaster
             {
                 // FALLBACK(1) has to go out before connection.Disconnect, while the port can still
                 // send.
-                if (KeepIOLinkState == false)
+                if (KeepIOLinkState == false && connection.IsConnected())
                 {
                     __Send("FALLBACK(1)");
                 }
@@ -191,9 +191,17 @@ namespace IOLMaster
                 // sequence and raises ConnectionEvent(1) again.
                 isConnected = false;
 
-                connection.Disconnect();
+                // A send that failed with an I/O error has closed the port already.
+                if (connection.IsConnected())
+                    connection.Disconnect();
                 ConnectionEvent?.Invoke(this, new ConnectionEventArgs(0));
 
+                allowConnect = true;
+            }
+            // A port whose master never answered is closed too, so that Connect works again.
+            else if (connection.IsConnected())
+            {
+                connection.Disconnect();
                 allowConnect = true;
             }
         }
@@ -570,7 +578,7 @@ namespace IOLMaster
             {
                 throw new InvalidOperationException("Cyclic data exchange not running");
             }
-            if (b.Length != pdOutBits / 8)
+            if (b.Length != (pdOutBits + 7) / 8)
             {
                 throw new InvalidOperationException("Invalid number of output bytes");
             }

@@ -43,6 +43,10 @@ namespace IOLMaster
 
             Log("Event: " + ev);
 
+            // Clearing this flag before anything can fail lets the next PDIN with a set event bit
+            // start a new event query.
+            master.EventQueryActive = false;
+
             if (ev.Length <= 2)
             {
                 Log("Failed to parse event. String length is {0}.", ev.Length);
@@ -64,10 +68,6 @@ namespace IOLMaster
             CheckUInt(ref split[1], ref eventType);
             CheckUInt(ref split[2], ref instanceType);
             CheckUInt(ref split[3], ref mode);
-
-            // Clearing this flag before raising the event lets the next PDIN with a set event bit
-            // start a new event query.
-            master.EventQueryActive = false;
 
             // Raised without a null check, unlike the other master events, so a missing subscriber
             // throws NullReferenceException out of Parse.
@@ -452,7 +452,7 @@ namespace IOLMaster
                                     // A float that fails to parse leaves the previous demoCTime in
                                     // place, but the query event is still raised.
                                     CheckFloat(ref split[1], ref master.demoCTime);
-                                    Log(String.Format("Demo Cycle Time: {0:2}", master.demoCTime));
+                                    Log(String.Format("Demo Cycle Time: {0:F2}", master.demoCTime));
 
                                     master.QueryReturnEvent?.Invoke(this, new QueryReturnEventArgs(split[0], split[1]));
                                 }
@@ -472,13 +472,21 @@ namespace IOLMaster
                                 // leaves exactly the index and subindex.
                                 string[] indexSplit = split[0].Substring(8).Split(new[] { '[', ']' }, StringSplitOptions.RemoveEmptyEntries);
 
+                                // A reply that fails to parse still releases the pending parameter
+                                // operation, as an ERR reply does.
                                 if (indexSplit.Length == 2)
                                 {
                                     if (!CheckUInt(ref indexSplit[0], ref index) || !CheckUInt(ref indexSplit[1], ref subIndex))
+                                    {
+                                        master.ParamFinished();
                                         throw new ParserException("Failed to parse GETPARAM indices");
+                                    }
                                 }
                                 else
+                                {
+                                    master.ParamFinished();
                                     throw new ParserException("Failed to parse GETPARAM indices");
+                                }
 
                                 // An empty list "[]" gives a zero-length array and still counts as
                                 // a successful read.
@@ -491,7 +499,10 @@ namespace IOLMaster
                                     master.ParamFinished();
                                 }
                                 else
+                                {
+                                    master.ParamFinished();
                                     throw new ParserException("Failed to parse GETPARAM byte array");
+                                }
 
                                 Log(split[1]);
                             }
