@@ -67,7 +67,7 @@ namespace SelveVia
         protected override void OnPaint(PaintEventArgs e)
         {
             // Create a bitmap the size of the control
-            Bitmap offScreenBmp = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
+            using (Bitmap offScreenBmp = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height))
             using (Graphics g = Graphics.FromImage(offScreenBmp))
             {
                 // Set smoothing mode to higher for better output image
@@ -98,13 +98,15 @@ namespace SelveVia
 
             // Draw the outer circle (fore color)
             Rectangle outer = new Rectangle(this.Padding.Left, this.Padding.Top, diameter, diameter);
-            g.DrawEllipse(new Pen(this.ForeColor, 1.5f), outer);
+            using (Pen pen = new Pen(this.ForeColor, 1.5f))
+                g.DrawEllipse(pen, outer);
 
             // Draw the inner circle (color)
             Rectangle inner = new Rectangle(this.Padding.Left + BorderDistance, this.Padding.Top + BorderDistance, innerDiameter, innerDiameter);
             // When off, the inner circle is filled with the back colour, so only the outline
             // shows.
-            g.FillEllipse(new SolidBrush(on ? Color : this.BackColor), inner);
+            using (SolidBrush brush = new SolidBrush(on ? Color : this.BackColor))
+                g.FillEllipse(brush, inner);
         }
 
         public void Blink(int milliseconds)
@@ -122,6 +124,16 @@ namespace SelveVia
                 _timer.Enabled = false;
                 On = false;
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // The blink timer would otherwise keep ticking and hold the control.
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #endregion
