@@ -17,8 +17,8 @@ namespace DeviceConfigurator2
     {
         #region InitializeComponent
         /// <summary>
-        /// Every control field is created first; the InitializeComponentPart2 to 7 calls run only
-        /// after all are assigned.
+        /// Creates the form's controls, then sets them up with the Initialize calls at the end, which
+        /// must run in this order.
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
@@ -885,12 +885,12 @@ namespace DeviceConfigurator2
             this.btnTestUpdateCounter = new System.Windows.Forms.Button();
             this.btnTestResetCounter = new System.Windows.Forms.Button();
             this.gbTestEvent = new System.Windows.Forms.GroupBox();
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeMenuStatusAndControlTab();
+            this.InitializeIdentificationAndGripParams();
+            this.InitializeGripParamsAndLEDSettings();
+            this.InitializeDiagnosticsLogEventsAndInternal();
+            this.InitializeControllerAndSetup();
+            this.InitializeTestAndForm();
         }
         #endregion
     }

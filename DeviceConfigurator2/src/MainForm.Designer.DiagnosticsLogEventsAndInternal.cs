@@ -2,7 +2,7 @@ namespace DeviceConfigurator2
 {
 	partial class MainForm
 	{
-		private void InitializeComponentPart5()
+		private void InitializeDiagnosticsLogEventsAndInternal()
 		{
 			System.ComponentModel.ComponentResourceManager manager = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.pLEDPreset5.Name = "pLEDPreset5";

@@ -17,7 +17,7 @@ namespace DeviceConfigurator2
         /// Grip and LED Apply buttons each share one click handler, so that handler must tell them
         /// apart by sender.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeGripParamsAndLEDSettings()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.lblParamGrip0Force.Name = "lblParamGrip0Force";

@@ -12,7 +12,7 @@ namespace DeviceConfigurator2
     /// Controller grid columns: label, format, input, unit, Set; all Set buttons share
     /// btnCtrlSet_Click.
     /// </summary>
-    private void InitializeComponentPart6()
+    private void InitializeControllerAndSetup()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
       this.tlpController.Controls.Add(this.tbCtrlHomingForce, 2, 34);

@@ -11,7 +11,7 @@ namespace DeviceConfigurator2 {
         /// All parameter apply buttons share btnParamApply_Click, and all parameter text boxes
         /// share tbParam_TextChanged.
         /// </summary>
-        private void InitializeComponentPart3() {
+        private void InitializeIdentificationAndGripParams() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeviceConfigurator2.MainForm));
 
             // 

@@ -2,7 +2,7 @@ namespace DeviceConfigurator2
 {
     public partial class MainForm
     {
-        private void InitializeComponentPart2()
+        private void InitializeMenuStatusAndControlTab()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.lblTestEventCode = new System.Windows.Forms.Label();

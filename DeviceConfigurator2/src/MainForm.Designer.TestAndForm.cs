@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace DeviceConfigurator2 {
   public partial class MainForm : Form, IOLMaster.IViewLinkControl, IOLMaster.IViewDevice, IOLMaster.IViewGripper, IOLMaster.IViewIEG, IOLMaster.IViewRPG, IOLMaster.IViewZPG, IOLMaster.IViewCRG, IOLMaster.IViewCRG200 {
 
-    private void InitializeComponentPart7() {
+    private void InitializeTestAndForm() {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
       this.gbFirmwareUpdate.Controls.Add(this.lblSetupFirmwareUpdate);
       this.gbFirmwareUpdate.Controls.Add(this.btnFirmwareUpdate);
