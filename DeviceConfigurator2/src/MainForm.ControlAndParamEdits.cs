@@ -180,21 +180,15 @@ public partial class MainForm
     /// </summary>
     private void llblCtrlGrip_LinkClicked (object sender, LinkLabelLinkClickedEventArgs e)
     {
-        LinkLabel? gripIndex_llbl = (LinkLabel)sender;
+        LinkLabel linkLabel = (LinkLabel)sender;
 
-        int tabPos;
-        string name;
+        // The grip parameter tab is selected first. A control on a page that is not shown cannot
+        // take focus, so Focus would have no effect before the switch.
+        tabParams.SelectTab (tpGripParams);
 
-        // The tab at index 2 is selected first. A control on a page that is not shown cannot take
-        // focus, so Focus would have no effect before the switch.
-        tabPos = 2;
-
-        tabParams.SelectTab (tabPos);
-
-        name = gripIndex_llbl.Name;
         // The mapping depends on the designer control names. A renamed label reaches the default
         // branch, which only logs, and focus stays on the tab.
-        switch (name)
+        switch (linkLabel.Name)
         {
             case "llblGrip0ClosePos":
                 tbGrip0ClosePos.Focus ();

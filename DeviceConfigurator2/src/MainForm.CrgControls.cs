@@ -75,7 +75,7 @@ namespace DeviceConfigurator2 {
             this.btnCtrlPermagripOff.Enabled = true;
         }
 
-        private void cbControlGripIndex_CRG_SelectedIndexChanged(object sender, EventArgs e) {
+        private void cbCtrlGripIndex_SelectedIndexChanged(object sender, EventArgs e) {
             try {
                 // SetRepeat is sent before SetIndex. If SetRepeat fails, the index is never sent.
                 this.gripper?.SetRepeat(true);

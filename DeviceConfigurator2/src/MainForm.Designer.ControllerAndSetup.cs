@@ -622,7 +622,7 @@ namespace DeviceConfigurator2
       resources.ApplyResources(this.tpSetup, "tpSetup");
       this.tpSetup.Name = "tpSetup";
       this.tpSetup.UseVisualStyleBackColor = true;
-      this.tpSetup.MouseEnter += new System.EventHandler(this.tpSetupTest_MouseEnter);
+      this.tpSetup.MouseEnter += new System.EventHandler(this.tpSetup_MouseEnter);
 
       this.gbSetupTest.Controls.Add(this.btnClearLog);
       this.gbSetupTest.Controls.Add(this.btnFullSetup);

@@ -58,7 +58,7 @@ namespace DeviceConfigurator2 {
             this.cbCtrlGripIndex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.cbCtrlGripIndex, "cbCtrlGripIndex");
             this.cbCtrlGripIndex.FormattingEnabled = true;
-            this.cbCtrlGripIndex.SelectedIndexChanged += new System.EventHandler(this.cbControlGripIndex_CRG_SelectedIndexChanged);
+            this.cbCtrlGripIndex.SelectedIndexChanged += new System.EventHandler(this.cbCtrlGripIndex_SelectedIndexChanged);
             this.cbCtrlGripIndex.Items.AddRange(new object[] {
             resources.GetString("cbCtrlGripIndex.Items"),
             resources.GetString("cbCtrlGripIndex.Items1"),

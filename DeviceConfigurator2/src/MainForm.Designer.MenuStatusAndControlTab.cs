@@ -142,7 +142,7 @@ namespace DeviceConfigurator2
             // 
             resources.ApplyResources(this.showStatusReportToolStripMenuItem, "showStatusReportToolStripMenuItem");
             this.showStatusReportToolStripMenuItem.Name = "showStatusReportToolStripMenuItem";
-            this.showStatusReportToolStripMenuItem.Click += new System.EventHandler(this.createReportToolStripMenuItem_Click);
+            this.showStatusReportToolStripMenuItem.Click += new System.EventHandler(this.showStatusReportToolStripMenuItem_Click);
             // 
             // saveStatusReportToolStripMenuItem
             // 

@@ -558,19 +558,19 @@ namespace DeviceConfigurator2
         }
 
         /// <summary>
-        /// When connected is true, the panels and menus for the active link are enabled. When it is
+        /// When operate is true, the panels and menus for the active link are enabled. When it is
         /// false, all controls, indicators and status labels are reset.
         /// </summary>
-        public void SetIOLOperate(bool connected)
+        public void SetIOLOperate(bool operate)
         {
             /* Executed in GUI thread */
             if (InvokeRequired)
             {
-                BeginInvoke(new SetIOLOperateDelegate(SetIOLOperate), connected);
+                BeginInvoke(new SetIOLOperateDelegate(SetIOLOperate), operate);
                 return;
             }
 
-            if (connected)
+            if (operate)
             {
                 tpControl.Enabled = true;
                 tlpIdentification.Enabled = true;
@@ -587,12 +587,12 @@ namespace DeviceConfigurator2
                 gbTestEvent.Enabled = true;
                 btnCtrlEnable.Enabled = true;
                 btnCtrlDisable.Enabled = false;
-                // The control buttons start disabled until the gripper is enabled. Only the Enable
-                // button is usable at this point.
+                // The control buttons start disabled until the gripper is enabled. Only Enable, and
+                // Permagrip on for a CRG, are usable at this point.
                 cbCtrlGripIndex.Enabled = false;
 
                 // gripper is dereferenced without a null check, so SetDevice must have set it
-                // before the link reports operate with connected set to true.
+                // before the link reports operate with operate set to true.
                 if (gripper.IsCRG())
                     btnCtrlPermagripOn.Enabled = true;
                 else
@@ -653,8 +653,8 @@ namespace DeviceConfigurator2
                 tlpIdentification.Enabled = false;
                 btnIdentificationReload.Enabled = false;
                 tlpGripParams.Enabled = false;
-                // Apply All is disabled here but never re-enabled in the connected branch; some
-                // other step has to turn it back on.
+                // Apply All is disabled here but never re-enabled in the operate branch; editing a
+                // parameter turns it back on.
                 btnParamsApplyAll.Enabled = false;
                 tlpDiagnostics.Enabled = false;
                 btnDiagReload.Enabled = false;

@@ -9,7 +9,7 @@ namespace DeviceConfigurator2
 {
     public partial class MainForm : Form, IOLMaster.IViewLinkControl, IOLMaster.IViewDevice, IOLMaster.IViewGripper, IOLMaster.IViewIEG, IOLMaster.IViewRPG, IOLMaster.IViewZPG, IOLMaster.IViewCRG, IOLMaster.IViewCRG200
     {
-        #region IOLMaster.IViewGripper (in addition)
+        #region Apply all
 
         /// <summary>
         /// Sends every grip and switch parameter in a fixed order. A conversion or communication
@@ -121,7 +121,7 @@ namespace DeviceConfigurator2
         }
 
         #endregion
-        #region IOLMaster.IViewGripper
+        #region Setup and test
 
         /// <summary>
         /// Reads the current culture's group separators, as SetExtendedConfig writes them, unlike
@@ -432,15 +432,15 @@ namespace DeviceConfigurator2
         /// </summary>
         private void btnTestResetCounter_Click(object sender, EventArgs e)
         {
-            var lastChecked = 0u;
+            var cycleLimit = 0u;
             lblTestReadTotal.Text = "0";
             lblTestWriteTotal.Text = "0";
             lblTestReadErrors.Text = "0";
             lblTestWriteErrors.Text = "0";
             try
             {
-                lastChecked = Convert.ToUInt32(cbTestCheckCycles.Text, us);
-                ((IOLMaster.Device)gripper)?.RestartErrorCounter(lastChecked);
+                cycleLimit = Convert.ToUInt32(cbTestCheckCycles.Text, us);
+                ((IOLMaster.Device)gripper)?.RestartErrorCounter(cycleLimit);
                 ((IOLMaster.Device)gripper)?.GetErrorCounter();
             }
             catch (OverflowException)
@@ -500,9 +500,9 @@ namespace DeviceConfigurator2
         private void fileChecker_DoWork(object sender, DoWorkEventArgs e)
         {
             var fullFilePath = (string)e.Argument;
-            var cks = 0u;
-            var ucks = 0u;
-            var ufsize = 0u;
+            var checksum = 0u;
+            var fileChecksum = 0u;
+            var payloadSize = 0u;
             try
             {
                 fileData = File.ReadAllBytes(fullFilePath);
@@ -515,23 +515,23 @@ namespace DeviceConfigurator2
             }
             // The size field counts only the bytes after the 32-byte header. A 1056-byte file must
             // therefore declare 1024 here.
-            ufsize = BitConverter.ToUInt32(fileData, 0);
-            Console.WriteLine($"Size read: {ufsize}");
+            payloadSize = BitConverter.ToUInt32(fileData, 0);
+            Console.WriteLine($"Size read: {payloadSize}");
             // A file shorter than 4 bytes throws in ToUInt32 before this check. That exception
             // ends up in e.Error, and the completion handler shows the generic error.
-            if (ufsize != fileData.Length - 32)
+            if (payloadSize != fileData.Length - 32)
             {
                 e.Result = -2;
                 return;
             }
-            ucks = BitConverter.ToUInt32(fileData, 4);
-            Console.WriteLine($"Checksum read: {ucks}");
+            fileChecksum = BitConverter.ToUInt32(fileData, 4);
+            Console.WriteLine($"Checksum read: {fileChecksum}");
             // The checksum covers only the payload after the header, starting from uint.MaxValue
             // as the seed. This cast throws if gripper is null or not a Device, and that also
             // surfaces through e.Error.
-            cks = ((IOLMaster.Device)gripper).ChecksumCreate(ref fileData, 32, fileData.Length - 32, uint.MaxValue);
-            Console.WriteLine($"Checksum calculated: {cks}");
-            if (cks != ucks)
+            checksum = ((IOLMaster.Device)gripper).ChecksumCreate(ref fileData, 32, fileData.Length - 32, uint.MaxValue);
+            Console.WriteLine($"Checksum calculated: {checksum}");
+            if (checksum != fileChecksum)
             {
                 e.Result = -3;
                 return;
@@ -798,7 +798,7 @@ namespace DeviceConfigurator2
         }
         #endregion
 
-        #region IOLMaster.IIEG_RPG_ZPG
+        #region Maintenance
 
         private void setIntervalToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -709,10 +709,7 @@ namespace DeviceConfigurator2
                 tpController.Focus();
         }
 
-        /// <summary>
-        /// This handler is named for the setup-test page but focuses tpSetup.
-        /// </summary>
-        private void tpSetupTest_MouseEnter(object sender, EventArgs e)
+        private void tpSetup_MouseEnter(object sender, EventArgs e)
         {
             if (!tpSetup.ContainsFocus)
                 tpSetup.Focus();
@@ -733,7 +730,7 @@ namespace DeviceConfigurator2
         {
         }
 
-        private void createReportToolStripMenuItem_Click(object sender, EventArgs e)
+        private void showStatusReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The report is built fresh on every request, so it reflects the gripper's current
             // values.
