@@ -24,7 +24,7 @@ public partial class MainForm
                 // The store comes before the read-back, so GetConfig returns the values just
                 // saved. With no gripper attached, the null-conditional call sends nothing.
                 gripper?.StoreConfiguration ();
-                ((Device)gripper)?.GetConfig ();
+                gripper?.GetConfig ();
             }
             catch (IOException)
             {

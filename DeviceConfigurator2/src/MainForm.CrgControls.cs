@@ -11,16 +11,16 @@ namespace DeviceConfigurator2 {
                 this.gripper?.GetDQ();
             }
             catch (IOException) {
-                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Only an I/O error drops the link. Timeout and not-connected errors leave the
                 // connection open so the operator can retry.
                 this.control.Disconnect();
             }
             catch (InvalidOperationException) {
-                MessageBox.Show(this, "System Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "System Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (TimeoutException) {
-                MessageBox.Show(this, "System Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "System Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -29,16 +29,16 @@ namespace DeviceConfigurator2 {
                 ((CRG)this.gripper)?.SetPermagrip(false);
             }
             catch (IOException) {
-                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.control.Disconnect();
                 return;
             }
             catch (InvalidOperationException) {
-                MessageBox.Show(this, "Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (TimeoutException) {
-                MessageBox.Show(this, "Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // Reached only when SetPermagrip(false) returned without throwing; every catch above
@@ -57,16 +57,16 @@ namespace DeviceConfigurator2 {
                 ((CRG)this.gripper)?.SetPermagrip(true);
             }
             catch (IOException) {
-                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.control.Disconnect();
                 return;
             }
             catch (InvalidOperationException) {
-                MessageBox.Show(this, "Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             catch (TimeoutException) {
-                MessageBox.Show(this, "Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The buttons are swapped only after a successful send, so after an error they still
@@ -84,14 +84,14 @@ namespace DeviceConfigurator2 {
                 this.gripper?.SetIndex((byte)this.cbCtrlGripIndex.SelectedIndex);
             }
             catch (IOException) {
-                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: I/O Error.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.control.Disconnect();
             }
             catch (InvalidOperationException) {
-                MessageBox.Show(this, "Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: Not connected to DC-IOLINK.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (TimeoutException) {
-                MessageBox.Show(this, "Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Command not sent: Timeout Error. Too many requests.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

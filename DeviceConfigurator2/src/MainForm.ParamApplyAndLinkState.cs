@@ -743,20 +743,20 @@ namespace DeviceConfigurator2
             string strMode;
             string strCode;
 
-            if (type == 1)
+            if (type == IOLEventReceivedEventArgs.NOTIFICATION)
                 strType = "Notification";
-            else if (type == 2)
+            else if (type == IOLEventReceivedEventArgs.WARNING)
                 strType = "Warning";
-            else if (type == 3)
+            else if (type == IOLEventReceivedEventArgs.ERROR)
                 strType = "Error";
             else
                 strType = "[unknown]";
 
-            if (mode == 1)
+            if (mode == IOLEventReceivedEventArgs.SINGLE)
                 strMode = "single shot";
-            else if (mode == 2)
+            else if (mode == IOLEventReceivedEventArgs.DISAPPEARS)
                 strMode = "disappears";
-            else if (mode == 3)
+            else if (mode == IOLEventReceivedEventArgs.APPEARS)
                 strMode = "appears";
             else
                 strMode = "[unknown]";

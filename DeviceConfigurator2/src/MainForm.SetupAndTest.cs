@@ -174,7 +174,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.GetSysDiagnostics();
+                gripper?.GetSysDiagnostics();
                 gripper?.GetGripDiagnostics();
                 gripper?.GetExtendedConfig();
             }
@@ -219,7 +219,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.SetIdentification(cbSetupHwRev.Text, Convert.ToUInt32(tbSetupSerialNo.Text));
+                gripper?.SetIdentification(cbSetupHwRev.Text, Convert.ToUInt32(tbSetupSerialNo.Text));
             }
             catch (OverflowException)
             {
@@ -267,7 +267,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.TestEvent(true);
+                gripper?.TestEvent(true);
             }
             catch (IOException)
             {
@@ -288,7 +288,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.TestEvent(false);
+                gripper?.TestEvent(false);
             }
             catch (IOException)
             {
@@ -367,7 +367,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.TestEMC(true);
+                gripper?.TestEMC(true);
             }
             catch (IOException)
             {
@@ -388,7 +388,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.TestEMC(false);
+                gripper?.TestEMC(false);
             }
             catch (IOException)
             {
@@ -409,7 +409,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((IOLMaster.Device)gripper)?.GetErrorCounter();
+                gripper?.GetErrorCounter();
             }
             catch (IOException)
             {
@@ -440,8 +440,8 @@ namespace DeviceConfigurator2
             try
             {
                 cycleLimit = Convert.ToUInt32(cbTestCheckCycles.Text, us);
-                ((IOLMaster.Device)gripper)?.RestartErrorCounter(cycleLimit);
-                ((IOLMaster.Device)gripper)?.GetErrorCounter();
+                gripper?.RestartErrorCounter(cycleLimit);
+                gripper?.GetErrorCounter();
             }
             catch (OverflowException)
             {
@@ -527,9 +527,8 @@ namespace DeviceConfigurator2
             fileChecksum = BitConverter.ToUInt32(fileData, 4);
             Console.WriteLine($"Checksum read: {fileChecksum}");
             // The checksum covers only the payload after the header, starting from uint.MaxValue
-            // as the seed. This cast throws if gripper is null or not a Device, and that also
-            // surfaces through e.Error.
-            checksum = ((IOLMaster.Device)gripper).ChecksumCreate(ref fileData, 32, fileData.Length - 32, uint.MaxValue);
+            // as the seed. This throws if gripper is null, and that also surfaces through e.Error.
+            checksum = gripper.ChecksumCreate(ref fileData, 32, fileData.Length - 32, uint.MaxValue);
             Console.WriteLine($"Checksum calculated: {checksum}");
             if (checksum != fileChecksum)
             {
@@ -605,7 +604,7 @@ namespace DeviceConfigurator2
             var n = 1024;
             try
             {
-                ((IOLMaster.Device)gripper)?.UpdateStart(fileData);
+                gripper?.UpdateStart(fileData);
             }
             catch (InvalidOperationException)
             {
@@ -638,7 +637,7 @@ namespace DeviceConfigurator2
             {
                 try
                 {
-                    ((IOLMaster.Device)gripper)?.UpdateProgram(ptr, ref fileData, i, n);
+                    gripper?.UpdateProgram(ptr, ref fileData, i, n);
                 }
                 catch (Exception)
                 {
@@ -655,7 +654,7 @@ namespace DeviceConfigurator2
                 }
                 // Progress is computed from the offset before this block is advanced, so it stays
                 // below 90 until UpdateEnd. Example: i = 1024 of 2048 gives 1024/2048*80+10 = 50.
-                fileUploader.ReportProgress((int)((float)i / (float)fileData.Length * 80.0f) + 10);
+                fileUploader.ReportProgress((int)((float)i / fileData.Length * 80.0f) + 10);
                 // ptr is the device-side address and i is the index into fileData. Both advance by
                 // the same n, so they stay equal.
                 ptr += (uint)n;
@@ -668,7 +667,7 @@ namespace DeviceConfigurator2
             }
             try
             {
-                ((IOLMaster.Device)gripper)?.UpdateEnd();
+                gripper?.UpdateEnd();
             }
             catch (InvalidOperationException)
             {
@@ -730,7 +729,7 @@ namespace DeviceConfigurator2
             {
                 try
                 {
-                    ((IOLMaster.Device)gripper)?.DeviceReset();
+                    gripper?.DeviceReset();
                 }
                 catch (IOException)
                 {
@@ -755,8 +754,8 @@ namespace DeviceConfigurator2
                 // restored defaults. If the reset throws, the reread is skipped.
                 try
                 {
-                    ((IOLMaster.Device)gripper)?.FactoryReset();
-                    ((IOLMaster.Device)gripper)?.GetConfig();
+                    gripper?.FactoryReset();
+                    gripper?.GetConfig();
                 }
                 catch (IOException)
                 {

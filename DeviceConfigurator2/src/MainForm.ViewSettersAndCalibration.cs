@@ -29,14 +29,14 @@ namespace DeviceConfigurator2
             // instead of throwing.
             switch (state)
             {
-                case 0: lblIOLState.Text = "NONE"; break;
-                case 1: lblIOLState.Text = "ESTABCOMM"; break;
-                case 2: lblIOLState.Text = "STARTUP"; break;
-                case 3: lblIOLState.Text = "PREOPERATE"; break;
-                case 4: lblIOLState.Text = "OPERATE"; break;
-                case 5: lblIOLState.Text = "FALLBACK"; break;
-                case 6: lblIOLState.Text = "BOOT LOADER"; break;
-                case 7: lblIOLState.Text = "POWER FAULT"; break;
+                case IOLModeChangedEventArgs.DL_NONE: lblIOLState.Text = "NONE"; break;
+                case IOLModeChangedEventArgs.DL_ESTABCOMM: lblIOLState.Text = "ESTABCOMM"; break;
+                case IOLModeChangedEventArgs.DL_STARTUP: lblIOLState.Text = "STARTUP"; break;
+                case IOLModeChangedEventArgs.DL_PREOPERATE: lblIOLState.Text = "PREOPERATE"; break;
+                case IOLModeChangedEventArgs.DL_OPERATE: lblIOLState.Text = "OPERATE"; break;
+                case IOLModeChangedEventArgs.DL_FALLBACK: lblIOLState.Text = "FALLBACK"; break;
+                case IOLModeChangedEventArgs.DL_BLMODE: lblIOLState.Text = "BOOT LOADER"; break;
+                case IOLModeChangedEventArgs.DL_POWERFAULT: lblIOLState.Text = "POWER FAULT"; break;
                 default: lblIOLState.Text = "unknown"; break;
             }
         }

@@ -1238,7 +1238,7 @@ namespace DeviceConfigurator2
         {
             try
             {
-                ((Device)gripper)?.GetIdentification();
+                gripper?.GetIdentification();
             }
             catch (InvalidOperationException)
             {
