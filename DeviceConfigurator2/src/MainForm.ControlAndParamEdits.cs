@@ -77,7 +77,7 @@ public partial class MainForm
 
         // Only CRG grippers get the grip index selector. Disable turns it off for every gripper
         // type, so for other types it stays off in both states.
-        if (gripper!.IsCRG ())
+        if (gripper.IsCRG ())
         {
             cbCtrlGripIndex.Enabled = true;
         }
@@ -278,7 +278,7 @@ public partial class MainForm
     /// </summary>
     private void btnCtrlGrip_Click (object sender, EventArgs e)
     {
-        Button? btn = (Button)sender;
+        Button btn = (Button)sender;
         byte gripIndex = 0;
         // A name that matches no case logs and returns before any command is sent, so an unknown
         // button never grips slot 0 by default.
@@ -340,7 +340,7 @@ public partial class MainForm
     /// </summary>
     private void btnCtrlRelease_Click (object sender, EventArgs e)
     {
-        Button? btn = (Button)sender;
+        Button btn = (Button)sender;
         byte gripIndex = 0;
         switch (btn.Name)
         {
@@ -404,7 +404,7 @@ public partial class MainForm
     /// </summary>
     private void tbParam_TextChanged (object sender, EventArgs e)
     {
-        TextBox? tb_param = (TextBox)sender;
+        TextBox tb_param = (TextBox)sender;
 
         // Every keystroke is logged, including edits to fields that are already dirty.
         Log ("Text changed: " + tb_param.Name);
@@ -847,7 +847,7 @@ public partial class MainForm
     /// only logged and the button keeps its state. Passing null throws NullReferenceException when
     /// Name is read.
     /// </summary>
-    private void btnParamSetEnabled (Button? btn, bool enable)
+    private void btnParamSetEnabled (Button btn, bool enable)
     {
         switch (btn.Name)
         {

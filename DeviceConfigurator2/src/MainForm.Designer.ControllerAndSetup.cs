@@ -1,7 +1,3 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Runtime.Remoting.Channels;
 using System.Windows.Forms;
 
 namespace DeviceConfigurator2

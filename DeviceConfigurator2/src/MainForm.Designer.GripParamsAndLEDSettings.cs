@@ -1,11 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing;
-using System.IO.Ports;
-using System.IO.Compression;
-using System.Text;
 using System.Windows.Forms;
 
 namespace DeviceConfigurator2

@@ -1,12 +1,6 @@
 using System.Windows.Forms;
-using System.ComponentModel;
-using System.IO.Ports;
-using System.Timers;
-using System.Xml.Serialization;
 
 using IOLMaster;
-using IOLMaster.SerialProtocol;
-using SelveVia;
 
 namespace DeviceConfigurator2
 {

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Xml.XPath;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using IOLMaster;
 
 namespace DeviceConfigurator2

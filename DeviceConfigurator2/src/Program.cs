@@ -1,10 +1,5 @@
 using System;
-using System.IO.Ports;
 using System.Windows.Forms;
-
-using IOLMaster;
-using IOLMaster.SerialProtocol;
-using SelveVia;
 
 namespace DeviceConfigurator2
 {
