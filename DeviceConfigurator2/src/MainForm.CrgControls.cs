@@ -96,7 +96,7 @@ namespace DeviceConfigurator2 {
         }
 
         protected override void Dispose(bool disposing) {
-            // The components check ensures designer-created components are released only on
+            // The disposing check ensures designer-created components are released only on
             // explicit disposal, not from the finalizer.
             if (disposing && (this.components != null)) {
                 this.components.Dispose();

@@ -145,8 +145,8 @@ namespace DeviceConfigurator2
                         gripper?.SetSwitchWidth(3, Convert.ToSingle(tbSwitch3Width.Text, us));
                         break;
 
-                    // An unknown button name is logged and returns, but the finally block still
-                    // runs and disables that button.
+                    // An unknown button name is logged and returns. The finally block still runs,
+                    // but btnParamSetEnabled only logs a name it has no case for.
                     default:
                         Log("Button not handled");
                         return;
@@ -194,9 +194,10 @@ namespace DeviceConfigurator2
             }
             finally
             {
-                // This finally block disables the button on every path, including when a parse or
-                // range error stopped the request from being sent, so the user must edit the field
-                // again before the button is usable.
+                // This finally block disables the button on every path (each one that
+                // btnParamSetEnabled has a case for), including when a parse or range error stopped
+                // the request from being sent, so the user must edit the field again before the
+                // button is usable.
                 btnParamSetEnabled(btn, false);
             }
         }

@@ -124,8 +124,8 @@ namespace DeviceConfigurator2
 
         /// <summary>
         /// Reads the current culture's group separators, as SetExtendedConfig writes them, unlike
-        /// the grip parameters. OverflowException is not caught, so a negative or too-large value
-        /// escapes this handler. The apply button is disabled after any caught outcome.
+        /// the grip parameters. OverflowException is not caught, so a too-large value escapes this
+        /// handler; a sign is a format error. The apply button is disabled after any caught outcome.
         /// </summary>
         private void btnDiagMaintenanceIntervalApply_Click(object sender, EventArgs e)
         {
@@ -538,8 +538,8 @@ namespace DeviceConfigurator2
         }
 
         /// <summary>
-        /// Runs on the UI thread. fileData stays loaded only when the check passed and the user
-        /// confirmed. Every failure path clears it so a rejected image cannot be uploaded later.
+        /// Runs on the UI thread. Every failed check clears fileData, so a rejected image cannot be
+        /// uploaded later.
         /// </summary>
         private void fileChecker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -629,7 +629,7 @@ namespace DeviceConfigurator2
             fileUploader.ReportProgress(10);
             Log("Entering loop");
             // n is shrunk to the remaining byte count when the next full block would overrun. The
-            // loop ends after the block of length 0. Example with 2500 bytes: blocks of 1024 at 0,
+            // loop ends once n is 0, so no empty block is sent. Example with 2500 bytes: blocks of 1024 at 0,
             // 1024 at 1024, 452 at 2048, then n = 0. A length that is an exact multiple of 1024
             // also reaches n = 0 after the last full block.
             while (n != 0)

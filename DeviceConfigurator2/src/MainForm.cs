@@ -594,8 +594,8 @@ namespace DeviceConfigurator2
         private Label lblIntDeviceIDText;
         private ToolStripMenuItem saveStatusReportToolStripMenuItem;
         /// <summary>
-        /// Showing this dialog blocks the UI thread until it closes, so no status update from the
-        /// form's own handlers is drawn while it is open.
+        /// Shown modally: the form takes no input until it closes, though its status updates go on
+        /// being drawn.
         /// </summary>
         private SaveFileDialog saveStatusReportFileDialog;
         private GroupBox gbBurnIn;
