@@ -363,16 +363,16 @@ namespace IOLMaster
          */
         public void UpdateStart(byte[] fileData)
         {
-            uint VendorID = 0;
-            uint ProductID = 0;
+            uint vendorID = 0;
+            uint productID = 0;
             // The vendor and product IDs are 16-bit values at byte offsets 8 and 10 of the file,
             // read in host byte order. A file shorter than 12 bytes makes BitConverter throw
             // before Boot-Loader mode is requested.
-            VendorID = BitConverter.ToUInt16(fileData, 8);
-            ProductID = BitConverter.ToUInt16(fileData, 10);
-            view.Log("Vendor: {0}, Product: {1}", VendorID, ProductID);
+            vendorID = BitConverter.ToUInt16(fileData, 8);
+            productID = BitConverter.ToUInt16(fileData, 10);
+            view.Log("Vendor: {0}, Product: {1}", vendorID, productID);
             // request Boot-Loader mode
-            master.UpdateStart(VendorID, ProductID);
+            master.UpdateStart(vendorID, productID);
         }
 
         /** @brief End the loading process */

@@ -11,7 +11,7 @@ namespace IOLMaster
         protected bool gripParamsPending;
         protected bool switchParamsPending;
         protected bool extendedConfigPending;
-        protected bool diagnosticsPending;
+        protected bool gripDiagnosticsPending;
         protected bool logPending;
 
         protected GripState gripState;
@@ -163,9 +163,9 @@ namespace IOLMaster
 
         public void GetGripDiagnostics()
         {
-            if (!diagnosticsPending)
+            if (!gripDiagnosticsPending)
             {
-                diagnosticsPending = true;
+                gripDiagnosticsPending = true;
                 master.ParamRead(0xa0, 0);
             }
         }
@@ -352,7 +352,7 @@ namespace IOLMaster
             Position_mm = 0.0F;
             // gripParamsPending is left to the subclass Reset.
             switchParamsPending = false;
-            diagnosticsPending = false;
+            gripDiagnosticsPending = false;
             logPending = false;
             extendedConfigPending = false;
         }
@@ -594,7 +594,7 @@ namespace IOLMaster
                     }
                     master.CheckUInt32(data, 6, ref CycleCount);
                     master.CheckInt32(data, 10, ref CyclesLeft);
-                    if (diagnosticsPending) diagnosticsPending = false;
+                    if (gripDiagnosticsPending) gripDiagnosticsPending = false;
                 }
             }
             else if(subindex == 1)

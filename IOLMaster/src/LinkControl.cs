@@ -27,7 +27,7 @@ namespace IOLMaster
             this.master = new Master();
             this.master.ConnectionEvent += new System.EventHandler(ConnectionEvent_Handler);
             this.master.QueryReturnEvent += new System.EventHandler(QueryReturnEvent_Handler);
-            this.master.IOLModeChangedEvent += new System.EventHandler(IOLStateChangedEvent_Handler);
+            this.master.IOLModeChangedEvent += new System.EventHandler(IOLModeChangedEvent_Handler);
             this.master.IOLEventPendingEvent += new System.EventHandler(IOLEventPendingEvent_Handler);
             this.master.IOLEventReceivedEvent += new System.EventHandler(IOLEventReceivedEvent_Handler);
             this.master.IOLWaitOnPreoperate(true);
@@ -320,7 +320,7 @@ namespace IOLMaster
 
                 case "DEVINFO":
                     {
-                        uint deviceat;
+                        uint deviceID;
 
                         this.view.Log("DEVINFO=" + args.Result);
                         // Only vendor 815 is recognised. Device IDs map as follows: 10–19 RPG,
@@ -330,35 +330,35 @@ namespace IOLMaster
                         switch (master.vendorID)
                         {
                             case 815:
-                                deviceat = master.deviceID;
-                                if ((deviceat >= 10) && (deviceat < 20))
+                                deviceID = master.deviceID;
+                                if ((deviceID >= 10) && (deviceID < 20))
                                 {
                                     this.view.Log("Creating RPG object");
                                     device = new RPG(this.master, (IViewRPG)this.view);
                                 }
-                                else if ((deviceat >= 20) && (deviceat < 30))
+                                else if ((deviceID >= 20) && (deviceID < 30))
                                 {
                                     this.view.Log("Creating IEG object");
                                     device = new IEG(this.master, (IViewIEG)this.view);
                                 }
-                                else if ((deviceat >= 30) && (deviceat < 40))
+                                else if ((deviceID >= 30) && (deviceID < 40))
                                 {
                                     this.view.Log("Creating ZPG object");
                                     device = new ZPG(this.master, (IViewZPG)this.view);
                                 }
-                                else if ((deviceat >= 40) && (deviceat < 50))
+                                else if ((deviceID >= 40) && (deviceID < 50))
                                 {
                                     this.view.Log("Creating CRG object");
                                     device = new CRG(this.master, (IViewCRG)this.view);
                                 }
-                                else if ((deviceat >= 50) && (deviceat < 51))
+                                else if ((deviceID >= 50) && (deviceID < 51))
                                 {
                                     this.view.Log("Creating CRG200 object");
                                     device = new CRG200(this.master, (IViewCRG200)this.view);
                                 }
                                 else
                                 {
-                                    this.view.Log("Unknown device type: " + deviceat);
+                                    this.view.Log("Unknown device type: " + deviceID);
                                     device = null;
                                 }
 
@@ -380,7 +380,7 @@ namespace IOLMaster
             }
         }
 
-        private void IOLStateChangedEvent_Handler(object sender, System.EventArgs e)
+        private void IOLModeChangedEvent_Handler(object sender, System.EventArgs e)
         {
             IOLModeChangedEventArgs args = (IOLModeChangedEventArgs)e;
             uint state = args.State;

@@ -162,12 +162,12 @@ namespace IOLMaster
         }
 
         // Connect to given COM port
-        public void Connect(String str)
+        public void Connect(String port)
         {
-            Log("Port: " + str);
+            Log("Port: " + port);
             if (allowConnect)
             {
-                connection.Connect(str);
+                connection.Connect(port);
                 allowConnect = false;
 
                 __Send("ID?");

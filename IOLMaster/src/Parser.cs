@@ -38,7 +38,7 @@ namespace IOLMaster
         {          
             uint eventCode = 0;
             uint eventType = 0;
-            uint instanceType = 0;
+            uint instance = 0;
             uint mode = 0;
 
             Log("Event: " + ev);
@@ -66,12 +66,12 @@ namespace IOLMaster
             // A field that fails to parse keeps its value of 0 and the event is still raised.
             CheckUInt(ref split[0], ref eventCode);
             CheckUInt(ref split[1], ref eventType);
-            CheckUInt(ref split[2], ref instanceType);
+            CheckUInt(ref split[2], ref instance);
             CheckUInt(ref split[3], ref mode);
 
             // Raised without a null check, unlike the other master events, so a missing subscriber
             // throws NullReferenceException out of Parse.
-            master.IOLEventReceivedEvent(this, new IOLEventReceivedEventArgs(eventType, mode, eventCode, instanceType));
+            master.IOLEventReceivedEvent(this, new IOLEventReceivedEventArgs(eventType, mode, eventCode, instance));
 
 
         }
@@ -380,16 +380,16 @@ namespace IOLMaster
                                 {
                                     Log(split[1]);
                                     // split the array from square brackets
-                                    string[] str = split[1].Substring(1, split[1].Length - 2).Split(',');
+                                    string[] counters = split[1].Substring(1, split[1].Length - 2).Split(',');
 
-                                    if (str.Length == 4)
+                                    if (counters.Length == 4)
                                     {
                                         // The four counters are, in order: total reads, total
                                         // writes, read errors and write errors.
-                                        CheckUInt(ref str[0], ref master.errCnt[0]);
-                                        CheckUInt(ref str[1], ref master.errCnt[1]);
-                                        CheckUInt(ref str[2], ref master.errCnt[2]);
-                                        CheckUInt(ref str[3], ref master.errCnt[3]);
+                                        CheckUInt(ref counters[0], ref master.errCnt[0]);
+                                        CheckUInt(ref counters[1], ref master.errCnt[1]);
+                                        CheckUInt(ref counters[2], ref master.errCnt[2]);
+                                        CheckUInt(ref counters[3], ref master.errCnt[3]);
 
                                         Log(String.Format("Read total: {0}, Write total: {1}, Read errors: {2}, " +
                                             "write errors: {3}", master.errCnt[0], master.errCnt[1], master.errCnt[2], 
