@@ -179,7 +179,7 @@ namespace IOLMaster
         {
             byte[] data = new byte[1];
             data[0] = 0xf1;
-            master.ParamWrite(0x0002, 0x00, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
         /// <summary>
@@ -368,8 +368,7 @@ namespace IOLMaster
 
                 case 0x80:
                 case 0x81:
-                // 130 is 0x82.
-                case 130:
+                case 0x82:
                 case 0x83:
                 case 0x84:
                 case 0x85:

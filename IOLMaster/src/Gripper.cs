@@ -241,13 +241,13 @@ namespace IOLMaster
             byte[] data = new byte[1] { 0xB0 };
             // Index 2 takes one-byte command codes; this and StoreConfiguration differ only in the
             // code sent.
-            master.ParamWrite(2, 0, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
         public void StoreConfiguration()
         {
             byte[] data = new byte[1] { 0xE0 };
-            master.ParamWrite(2, 0, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
         public void DemoEnable(bool enable)
@@ -337,7 +337,7 @@ namespace IOLMaster
         /// Clears live status and pending flags; switch presets, diagnostics and log entries keep
         /// their last values.
         /// </summary>
-        protected void Reset()
+        protected new void Reset()
         {
             base.Reset();
             gripState = GripState.NOT_INITIALIZED;
@@ -359,8 +359,6 @@ namespace IOLMaster
 
         public override void SetCyclic(byte[] data)
         {
-            var length = data.Length;
-
             // The low five bits must hold 0 or a single state bit; any mix of bits, such as 0x03,
             // throws.
             switch (data[3] & 0x1F)
@@ -601,14 +599,14 @@ namespace IOLMaster
             {
                 if(data.Length >= 2)
                 {
-                    if (master.CheckUInt16(data, 0, ref GripTime)) { }
+                    master.CheckUInt16(data, 0, ref GripTime);
                 }
             }
             else if(subindex == 2)
             {
                 if (data.Length >= 2)
                 {
-                    if (master.CheckUInt16(data, 0, ref ReleaseTime)) { }
+                    master.CheckUInt16(data, 0, ref ReleaseTime);
                 }
             }
             else if(subindex == 3)
@@ -625,7 +623,7 @@ namespace IOLMaster
             {
                 if(data.Length >= 4)
                 {
-                    if(master.CheckUInt32(data, 0, ref CycleCount)) { }
+                    master.CheckUInt32(data, 0, ref CycleCount);
                 }
             }
             else if(subindex == 5)
@@ -665,7 +663,7 @@ namespace IOLMaster
                 }
                 else if(subindex == 1)
                 {
-                    if (master.CheckUInt32(data, 0, ref logEntries[index - 0x100].Timestamp_sec)) { }
+                    master.CheckUInt32(data, 0, ref logEntries[index - 0x100].Timestamp_sec);
                 }
                 else if(subindex == 2)
                 {

@@ -144,28 +144,28 @@ namespace IOLMaster
         public void CalibrateField()
         {
             byte[] data = new byte[1] { 0xF0 };
-            master.ParamWrite(2, 0, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
         public void MeasureDamping()
         {
             byte[] data = new byte[1] { 0xF2 };
-            master.ParamWrite(2, 0, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
         public void TestMinForce()
         {
             byte[] data = new byte[1] { 0xF5 };
-            master.ParamWrite(2, 0, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
         public void RunSetup()
         {
             byte[] data = new byte[1] { 0xF6 };
-            master.ParamWrite(2, 0, ref data);
+            master.ParamWrite((int)IndexList.Direct.systemCommand, 0, ref data);
         }
 
-        protected void Reset()
+        protected new void Reset()
         {
             base.Reset();
             motionParamsPending = false;

@@ -58,7 +58,7 @@ namespace IOLMaster
                 foreach (COMPortInfo comPort in COMPortInfo.GetCOMPortsInfo())
                 {
                     // Every port is printed, not only the matching ones.
-                    Console.WriteLine(string.Format("{0} – {1}", comPort.Name, comPort.Description));
+                    Console.WriteLine("{0} – {1}", comPort.Name, comPort.Description);
 
                     if (comPort.DeviceID.Contains("USB\\VID_0483&PID_5740"))
                     {
@@ -288,13 +288,13 @@ namespace IOLMaster
             ConnectionEventArgs args = (ConnectionEventArgs)e;
 
             // 1 means connected and 0 means disconnected. Other values only produce the log entry.
-            if (args.State == 1)
+            if (args.State == ConnectionEventArgs.CONNECTED)
             {
                 this.view.SetConnected(true);
             }
             else
             {
-                if (args.State == 0)
+                if (args.State == ConnectionEventArgs.DISCONNECTED)
                 {
                     this.view.SetConnected(false);
                 }
@@ -390,7 +390,7 @@ namespace IOLMaster
             {
                 // State 3 requests DEVINFO, whose reply creates the device and starts loading. On
                 // failure the method returns early and the view's state is not updated.
-                case 3:
+                case IOLModeChangedEventArgs.DL_PREOPERATE:
                     {
                         try
                         {
@@ -414,7 +414,7 @@ namespace IOLMaster
 
             // Polling runs only in state 4 (OPERATE). Every other state stops it and waits for the
             // thread to end.
-            if (args.State == 4)
+            if (args.State == IOLModeChangedEventArgs.DL_OPERATE)
             {
                 this.view.Log("OPERATE reached");
                 this.view.SetIOLOperate(true);
@@ -426,7 +426,7 @@ namespace IOLMaster
                 this.view.SetIOLOperate(false);
             }
 
-            if (args.State == 2)
+            if (args.State == IOLModeChangedEventArgs.DL_STARTUP)
             {
                 this.view.SetIOLStartup();
             }

@@ -194,7 +194,7 @@ namespace IOLMaster
                 // A send that failed with an I/O error has closed the port already.
                 if (connection.IsConnected())
                     connection.Disconnect();
-                ConnectionEvent?.Invoke(this, new ConnectionEventArgs(0));
+                ConnectionEvent?.Invoke(this, new ConnectionEventArgs(ConnectionEventArgs.DISCONNECTED));
 
                 allowConnect = true;
             }
@@ -616,7 +616,7 @@ namespace IOLMaster
             }
             // The address goes out in decimal and the bytes data[offset..offset+count) as Base64,
             // e.g. {01, 02, 03} gives "AQID".
-            __Send(String.Format("BLPGM({0},\"{1}\")", address.ToString(), Convert.ToBase64String(data, offset, count)));
+            __Send(String.Format("BLPGM({0},\"{1}\")", address, Convert.ToBase64String(data, offset, count)));
         }
 
         public void UpdateEnd()
@@ -793,7 +793,7 @@ namespace IOLMaster
                 __Send("VER?");
                 __Send("MODE?");
         
-                ConnectionEvent?.Invoke(this, new ConnectionEventArgs(1));
+                ConnectionEvent?.Invoke(this, new ConnectionEventArgs(ConnectionEventArgs.CONNECTED));
             }
         }
 
@@ -823,7 +823,7 @@ namespace IOLMaster
         internal void SetIOLMode(UInt32 mode)
         {
             // SIO
-            if(mode == 5)
+            if(mode == IOLModeChangedEventArgs.DL_FALLBACK)
             {
                 // Clearing OD makes the parameter thread drop any queued requests instead of
                 // sending them.
@@ -839,7 +839,7 @@ namespace IOLMaster
                 }
             }
             // PREOPERATE
-            else if(mode == 3)
+            else if(mode == IOLModeChangedEventArgs.DL_PREOPERATE)
             {
                 __ODActive(true);
                  
@@ -853,7 +853,7 @@ namespace IOLMaster
                 }
             }
             // OPERATE
-            else if(mode == 4)
+            else if(mode == IOLModeChangedEventArgs.DL_OPERATE)
             {
                 __ODActive(true);
 

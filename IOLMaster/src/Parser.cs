@@ -156,7 +156,7 @@ namespace IOLMaster
                         {
                             // Type 0 means acknowledged, 1 finished and 3 error; CommandHandler
                             // keys its log text on these values.
-                            master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(0, msg.Substring(4)));
+                            master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(CommandReturnEventArgs.ACK, msg.Substring(4)));
                         }
                         else
                             Log("Expected valid command name after ACK: {0}", msg.Substring(4));
@@ -180,7 +180,7 @@ namespace IOLMaster
                                 master.ParamFinished();
                             }
 
-                            master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(1, msg.Substring(4)));
+                            master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(CommandReturnEventArgs.FIN, msg.Substring(4)));
 
                         }
                         else
@@ -211,7 +211,7 @@ namespace IOLMaster
                             {
                                 if (CheckUInt(ref split[1], ref num))
                                 {
-                                    master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(3, split[0], num));
+                                    master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(CommandReturnEventArgs.ERR, split[0], num));
 
                                 }
                                 else
@@ -233,7 +233,7 @@ namespace IOLMaster
                                 // Original message was unparseable, but we got a status code
                                 if (CheckUInt(ref split[1], ref num))
                                 {
-                                    master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(3, split[0], num));
+                                    master.CommandReturnEvent?.Invoke(this, new CommandReturnEventArgs(CommandReturnEventArgs.ERR, split[0], num));
                                     
                                 }
                                 else
@@ -391,9 +391,9 @@ namespace IOLMaster
                                         CheckUInt(ref counters[2], ref master.errCnt[2]);
                                         CheckUInt(ref counters[3], ref master.errCnt[3]);
 
-                                        Log(String.Format("Read total: {0}, Write total: {1}, Read errors: {2}, " +
+                                        Log("Read total: {0}, Write total: {1}, Read errors: {2}, " +
                                             "write errors: {3}", master.errCnt[0], master.errCnt[1], master.errCnt[2], 
-                                            master.errCnt[3]));
+                                            master.errCnt[3]);
 
                                         master.QueryReturnEvent?.Invoke(this, new QueryReturnEventArgs(split[0], split[1]));
                                     }
@@ -452,7 +452,7 @@ namespace IOLMaster
                                     // A float that fails to parse leaves the previous demoCTime in
                                     // place, but the query event is still raised.
                                     CheckFloat(ref split[1], ref master.demoCTime);
-                                    Log(String.Format("Demo Cycle Time: {0:F2}", master.demoCTime));
+                                    Log("Demo Cycle Time: {0:F2}", master.demoCTime);
 
                                     master.QueryReturnEvent?.Invoke(this, new QueryReturnEventArgs(split[0], split[1]));
                                 }
@@ -900,15 +900,15 @@ namespace IOLMaster
             // InvalidCastException.
             CommandReturnEventArgs args = (CommandReturnEventArgs)e;
 
-            if (args.Type == 0)
+            if (args.Type == CommandReturnEventArgs.ACK)
             {
                 Log("Command {0} acknowledged", args.Command);
             }
-            else if (args.Type == 1)
+            else if (args.Type == CommandReturnEventArgs.FIN)
             {
-                Log("Command {0} finished", ((CommandReturnEventArgs)e).Command);
+                Log("Command {0} finished", args.Command);
             }
-            else if (args.Type == 3)
+            else if (args.Type == CommandReturnEventArgs.ERR)
             {
                 if (args.Command == "PARSER")
                 {
