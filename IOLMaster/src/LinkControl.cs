@@ -3,7 +3,6 @@ namespace IOLMaster
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using System.Management;
     using System.Threading;
     using IOLMaster.SerialProtocol;
 

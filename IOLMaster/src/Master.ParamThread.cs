@@ -1,9 +1,5 @@
 using System;
-using System.Collections.Concurrent;
 using System.Threading;
-using System.IO.Ports;
-using System.Management;
-using System.Net.Sockets;
 
 namespace IOLMaster
 {

@@ -1,13 +1,7 @@
 using System;
-using System.Collections;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Threading;
-using System.IO.Ports;
-using System.Management;
-using System.Net.Sockets;
 
 namespace IOLMaster
 {

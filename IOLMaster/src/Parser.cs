@@ -1,4 +1,3 @@
-using IOLMaster;
 using System;
 using System.Globalization;
 
