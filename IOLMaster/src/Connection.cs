@@ -95,7 +95,7 @@ namespace IOLMaster
 
                     try
                     {
-                        // ReadLine blocks until a newline arrives or the read times out. Any
+                        // ReadLine blocks until a newline arrives. Any
                         // exception, such as from a closed port or a device that is gone, gives
                         // null and ends the loop.
                         str = serialPort.ReadLine();

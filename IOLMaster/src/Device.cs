@@ -84,8 +84,8 @@ namespace IOLMaster
         /**
          * @brief Device constuctor
          *
-         * Sets all members to default values, then store Master and view references.
-         * Finally register to all events of interest.
+         * Stores Master and view references and registers to all events of interest. Finally
+         * sets all members to default values.
          *
          * @param master IO-Link master hardware the device is connected to
          * @param view main program and its hardware independent parts
@@ -439,7 +439,7 @@ namespace IOLMaster
             }
             else
             {
-                // add one byte with padding
+                // add one word with padding
                 array = new uint[(length / 4) + 1];
             }
             // convert byte array to uint32 array
@@ -455,12 +455,12 @@ namespace IOLMaster
         /** @brief Create XML string from device's technical diagnostics information */
         public virtual string Serialize()
         {
-            // Derived devices override this. The base class has no diagnostics to serialize and
-            // returns null.
+            // The base class has no diagnostics to serialize and returns null; no derived device
+            // overrides it.
             return null;
         }
 
-        /** @brief Reset device identification attributes and event handles to default values */
+        /** @brief Reset device identification attributes and pending flags to default values */
         protected void Reset()
         {
             VendorName = "";

@@ -192,7 +192,7 @@ namespace IOLMaster
         /**
          * @brief ParamWriteFinished constructor
          *
-         * @param idx sub-index of changed direct parameter
+         * @param idx index of changed direct parameter
          * @param subidx sub-index of changed direct parameter
          */
         public IOLParamWriteFinishedEventArgs(UInt32 idx, UInt32 subidx)

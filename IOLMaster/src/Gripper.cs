@@ -195,8 +195,8 @@ namespace IOLMaster
             // Subindex 1 is the position field; the local copy is updated right away from the same
             // bytes, without waiting for a read-back.
             master.ParamWrite(index + 0x90, 1, ref data);
-            // The index passed must already carry the 0x90 offset; index above 3 throws here after
-            // the write has been sent.
+            // The index passed is 0 to 3 and gets the 0x90 offset here; an index above 3 throws
+            // here after the write has been sent.
             __SetSwitchPosition(index + 0x90, data, 0);
         }
 

@@ -198,12 +198,12 @@ namespace IOLMaster
 	// Queued ISDU parameter request
 	internal struct ISDURequest
 	{
-		/// <summary>
-		/// data stays null for reads. For writes it holds the bytes sent in SETPARAM.
-		/// </summary>
 		public bool write;
 		public uint idx;
 		public uint subidx;
+		/// <summary>
+		/// data stays null for reads. For writes it holds the bytes sent in SETPARAM.
+		/// </summary>
 		public byte[] data;
 	}
 }

@@ -30,10 +30,10 @@ namespace IOLMaster
         /// True only while the last reported mode is 5, and required by SIOSetCQ and SIOGetDQ.
         /// </summary>
         private bool sioActive;
-        // Wait for IOL operate before starting parameter exchange
+        // Stay in PREOPERATE for the parameter exchange instead of moving on to OPERATE
         private bool preopWait;
 
-        // Dispose in progress
+        // Dispose has run
         private bool disposed = false;
 
         // Parameter exchange thread
@@ -52,7 +52,7 @@ namespace IOLMaster
 
         // Last received cyclic input data
         internal byte[] pdIn;
-        // Last sent cyclic output data
+        // Last cyclic output data reported by the master
         internal byte[] pdOut;
       
         // Demo cycle time
@@ -477,7 +477,7 @@ namespace IOLMaster
 
         /// <summary>
         /// errCnt slots are 0 read total, 1 write total, 2 read errors and 3 write errors. They
-        /// hold the last values passed to SetErrorCount.
+        /// hold the last ERRCNT reply.
         /// </summary>
         public uint GetReadTotal()
         {
@@ -769,10 +769,10 @@ namespace IOLMaster
             return false;
         }
 
-        // Inform class for calling application that a message has been received
+        // Inform class for calling application that the DC-IOLINK has answered its ID query
         internal void SetConnected()
         {
-            // Runs its startup sequence only on the first message after connecting.
+            // Runs its startup sequence only on the first ID reply after connecting.
             if (isConnected == false)
             {
                 isConnected = true;

@@ -16,7 +16,7 @@ namespace IOLMaster
 
         public bool hideAutoSend = true;
         /// <summary>
-        /// The parser writes straight into the master's public fields and raises its events, so the
+        /// The parser writes straight into the master's internal fields and raises its events, so the
         /// master must exist before any message is parsed.
         /// </summary>
         public Parser(Master master)
@@ -358,8 +358,8 @@ namespace IOLMaster
                         {
                             if (split[0] == "PDOUT")
                             {
-                                // Five characters is the shortest value that still holds at least
-                                // one byte, such as "[0A]".
+                                // Values shorter than five characters, such as the one byte
+                                // "[0A]", are ignored.
                                 if(split[1].Length >= 5)
                                 {
                                     byte[] data = null;
@@ -692,9 +692,9 @@ namespace IOLMaster
         }
 
         /// <summary>
-        /// Try parsing an array of bytes from an array of strings in hexadecimal notation
+        /// Try parsing an array of bytes from a bracketed list in hexadecimal notation
         /// </summary>
-        /// <param name="str"> Array of strings to parse </param>
+        /// <param name="str"> String to parse, such as "[0A,FF]" </param>
         /// <param name="b"> A place for extracted and parsed bytes </param>
         bool CheckByteArray(ref string str, ref byte[] b)
         {
