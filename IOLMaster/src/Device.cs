@@ -768,7 +768,7 @@ namespace IOLMaster
          * @param subindex architecture subindex of the updated parameter
          * @param data retrieved data for the updated parameter
          */
-        private void SetIdentification(UInt32 index, UInt32 subindex, byte[] data)
+        private void __SetIdentification(UInt32 index, UInt32 subindex, byte[] data)
         {
             // A failed CheckString leaves the previous value in place. Only some fields log the
             // failure.
@@ -904,7 +904,7 @@ namespace IOLMaster
          * @param subindex architecture subindex of the updated parameter
          * @param data retrieved data for the updated parameter
          */
-        private void SetSysDiagnostics(UInt32 index, UInt32 subindex, byte[] data)
+        private void __SetSysDiagnostics(UInt32 index, UInt32 subindex, byte[] data)
         {
             switch (index)
             {
@@ -1053,17 +1053,17 @@ namespace IOLMaster
                 case (int)IndexList.Direct.serialNumber:
                 case (int)IndexList.Direct.hardwareRevision:
                 case (int)IndexList.Direct.firmwareRevision:
-                // Index 24 is passed to SetIdentification, which matches none of its cases and
+                // Index 24 is passed to __SetIdentification, which matches none of its cases and
                 // only refreshes the view.
                 case 24:
                     {
-                        SetIdentification(ipe.Index, ipe.SubIndex, ipe.Data);
+                        __SetIdentification(ipe.Index, ipe.SubIndex, ipe.Data);
                         break;
                     }
                 case (int)IndexList.Direct.deviceErrorCount:
                 case (int)IndexList.Direct.deviceStatus:
                     {
-                        SetSysDiagnostics(ipe.Index, ipe.SubIndex, ipe.Data);
+                        __SetSysDiagnostics(ipe.Index, ipe.SubIndex, ipe.Data);
                         break;
                     }
                 default:

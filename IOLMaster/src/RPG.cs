@@ -127,7 +127,7 @@ namespace IOLMaster
 		/// Subindex 0 is the whole record: bytes 0–1 are the no-part limit and 2–3 the release
 		/// limit. Other lengths are ignored.
 		/// </summary>
-		private void SetGripPreset(uint index, uint subindex, byte[] data)
+		private void __SetGripPreset(uint index, uint subindex, byte[] data)
 		{
 			view.Log("Setting grip preset, data: " + data.Length);
 			if (subindex == 0)
@@ -176,7 +176,7 @@ namespace IOLMaster
 				case 0x0061: // GripPreset1
 				case 0x0062: // GripPreset2
 				case 0x0063: // GripPreset3
-					SetGripPreset(eventArgs.Index, eventArgs.SubIndex, eventArgs.Data);
+					__SetGripPreset(eventArgs.Index, eventArgs.SubIndex, eventArgs.Data);
 					break;
 
 				default:
