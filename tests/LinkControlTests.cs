@@ -131,11 +131,14 @@ namespace Tests
             var view = new TestView();
             var control = new LinkControl(view);
             var parser = new Parser((Master)typeof(LinkControl).GetField("master", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control));
+            var loadThread = typeof(LinkControl).GetField("configLoadThread", BindingFlags.NonPublic | BindingFlags.Instance);
             // Each DEVINFO reply creates the device and starts a load, which fails here: no link.
             for (int load = 1; load <= 2; load++)
             {
                 parser.Parse("DEVINFO=[20,2,2,32,16,1,1,815,41]");
                 WaitFor(() => view.Logs.Count(l => l == "Error loading identification - not connected") == load, "load " + load);
+                // The failed load logs before its thread ends; a DEVINFO before then is only logged.
+                WaitFor(() => !(loadThread.GetValue(control) is Thread t && t.IsAlive), "the end of load " + load);
             }
         }
 
