@@ -629,8 +629,8 @@ namespace DeviceConfigurator2
             fileUploader.ReportProgress(10);
             Log("Entering loop");
             // n is shrunk to the remaining byte count when the next full block would overrun. The
-            // loop ends once n is 0, so no empty block is sent. Example with 2500 bytes: blocks of 1024 at 0,
-            // 1024 at 1024, 452 at 2048, then n = 0. A length that is an exact multiple of 1024
+            // loop ends once n is 0, so no empty block is sent. Example with 2500 bytes: blocks of
+            // 1024 at 0, 1024 at 1024, 452 at 2048, then n = 0. A length that is an exact multiple of 1024
             // also reaches n = 0 after the last full block.
             while (n != 0)
             {

@@ -95,9 +95,8 @@ namespace IOLMaster
 
                     try
                     {
-                        // ReadLine blocks until a newline arrives. Any
-                        // exception, such as from a closed port or a device that is gone, gives
-                        // null and ends the loop.
+                        // ReadLine blocks until a newline arrives. Any exception, such as from a
+                        // closed port or a device that is gone, gives null and ends the loop.
                         str = serialPort.ReadLine();
                     }
                     catch (Exception)
